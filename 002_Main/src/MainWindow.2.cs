@@ -17,19 +17,19 @@ namespace Main {
         private void RESET( object sender, RoutedEventArgs e ) {
              switch( ( (Button)sender ).Name ) {
                 case "AIMRESET":
-                    ProfileData[Define.Profile][Define.DPI_SNIPER] = Main.Properties.Resources.ProfileDefault[Define.DPI_SNIPER];
-                    AIM_Slider.Value = Main.Properties.Resources.ProfileDefault[Define.DPI_SNIPER];
+                    ProfileData[Define.Profile][Define.DPI_SNIPER] = global::Main.Properties.Resources.ProfileDefault[Define.DPI_SNIPER];
+                    AIM_Slider.Value = global::Main.Properties.Resources.ProfileDefault[Define.DPI_SNIPER];
                     break;
                 case "DPIRESET":
-                    ProfileData[Define.Profile][Define.DPILEVEL] = Main.Properties.Resources.ProfileDefault[Define.DPILEVEL];
-                    ProfileData[Define.Profile][Define.DPI1] = Main.Properties.Resources.ProfileDefault[Define.DPI1];
-                    ProfileData[Define.Profile][Define.DPI2] = Main.Properties.Resources.ProfileDefault[Define.DPI2];
-                    ProfileData[Define.Profile][Define.DPI3] = Main.Properties.Resources.ProfileDefault[Define.DPI3];
-                    ProfileData[Define.Profile][Define.DPI4] = Main.Properties.Resources.ProfileDefault[Define.DPI4];
+                    ProfileData[Define.Profile][Define.DPILEVEL] = global::Main.Properties.Resources.ProfileDefault[Define.DPILEVEL];
+                    ProfileData[Define.Profile][Define.DPI1] = global::Main.Properties.Resources.ProfileDefault[Define.DPI1];
+                    ProfileData[Define.Profile][Define.DPI2] = global::Main.Properties.Resources.ProfileDefault[Define.DPI2];
+                    ProfileData[Define.Profile][Define.DPI3] = global::Main.Properties.Resources.ProfileDefault[Define.DPI3];
+                    ProfileData[Define.Profile][Define.DPI4] = global::Main.Properties.Resources.ProfileDefault[Define.DPI4];
                     InitProfileChange();
                     break;
                 case "POLLINGRESET":
-                    ProfileData[Define.Profile][Define.POLLING] = Main.Properties.Resources.ProfileDefault[Define.POLLING];
+                    ProfileData[Define.Profile][Define.POLLING] = global::Main.Properties.Resources.ProfileDefault[Define.POLLING];
                     // Maps the stored polling value to a slider position: 8 gives 0, 4 gives 1, 2
                     // gives 2 and 1 gives 3. Any other value leaves the slider where it is.
                     switch( ProfileData[Define.Profile][Define.POLLING] ) {
@@ -41,41 +41,41 @@ namespace Main {
                     break;
                 case "LED_RESET":
                     LEDEFFECT.SelectedIndex = 2;
-                    ProfileData[Define.Profile][Define.SIDELED] = Main.Properties.Resources.ProfileDefault[Define.SIDELED];
-                    ProfileData[Define.Profile][Define.LOGOLED] = Main.Properties.Resources.ProfileDefault[Define.LOGOLED];
-                    ProfileData[Define.Profile][Define.BOTTOMLED] = Main.Properties.Resources.ProfileDefault[Define.BOTTOMLED];
-                    ProfileData[Define.Profile][Define.LED_SPEED] = Main.Properties.Resources.ProfileDefault[Define.LED_SPEED];
-                    ProfileData[Define.Profile][Define.LED_BRIGHT] = Main.Properties.Resources.ProfileDefault[Define.LED_BRIGHT];
-                    SpeedBar.Value = Main.Properties.Resources.ProfileDefault[Define.LED_SPEED];
-                    BrightBar.Value = Main.Properties.Resources.ProfileDefault[Define.LED_BRIGHT];
+                    ProfileData[Define.Profile][Define.SIDELED] = global::Main.Properties.Resources.ProfileDefault[Define.SIDELED];
+                    ProfileData[Define.Profile][Define.LOGOLED] = global::Main.Properties.Resources.ProfileDefault[Define.LOGOLED];
+                    ProfileData[Define.Profile][Define.BOTTOMLED] = global::Main.Properties.Resources.ProfileDefault[Define.BOTTOMLED];
+                    ProfileData[Define.Profile][Define.LED_SPEED] = global::Main.Properties.Resources.ProfileDefault[Define.LED_SPEED];
+                    ProfileData[Define.Profile][Define.LED_BRIGHT] = global::Main.Properties.Resources.ProfileDefault[Define.LED_BRIGHT];
+                    SpeedBar.Value = global::Main.Properties.Resources.ProfileDefault[Define.LED_SPEED];
+                    BrightBar.Value = global::Main.Properties.Resources.ProfileDefault[Define.LED_BRIGHT];
                     break;
                 case "ANGLERESET":
                     LabelSet.BackGround( ANG_IMG, new Uri( "pack://application:,,,/Resources/Share/anglesnap_off.png" ) );
-                    ProfileData[Define.Profile][Define.AngleSnap] = Main.Properties.Resources.ProfileDefault[Define.AngleSnap];
+                    ProfileData[Define.Profile][Define.AngleSnap] = global::Main.Properties.Resources.ProfileDefault[Define.AngleSnap];
                     ANS_OFF.IsChecked = true;
                     break;
                 case "LODRESET":
-                    ProfileData[Define.Profile][Define.LiftOff_Det] = Main.Properties.Resources.ProfileDefault[Define.LiftOff_Det];
+                    ProfileData[Define.Profile][Define.LiftOff_Det] = global::Main.Properties.Resources.ProfileDefault[Define.LiftOff_Det];
                     mm2.IsChecked = true;
                     break;
                 case "T1_RESET":
                 case "DPISWRESET":
-                    for( int i = 0 ; Main.Properties.Resources.ButtonDefault.Length > i ; i++ ) {
-                        // Each profile owns a 5120-byte block of ProfileButtonData, so profile 2
-                        // starts at index 10240. ButtonDefault must not be longer than 5120, or
+                    for( int i = 0 ; global::Main.Properties.Resources.ButtonDefault.Length > i ; i++ ) {
+                        // Each profile owns a 2048-byte block of ProfileButtonData, so profile 2
+                        // starts at index 4096. ButtonDefault must not be longer than 2048, or
                         // the copy runs into the next profile's block.
-                        ProfileButtonData[Define.Profile * 5120 + i] = Main.Properties.Resources.ButtonDefault[i];
+                        ProfileButtonData[Define.Profile * 2048 + i] = global::Main.Properties.Resources.ButtonDefault[i];
                     }
                     InitProfileChange();
                     break;
                 case "ProfileListClear":
-                    for( int i = 0 ; Main.Properties.Resources.ButtonDefault.Length > i ; i++ ) {
-                        ProfileButtonData[Define.Profile * 5120 + i] = Main.Properties.Resources.ButtonDefault[i];
+                    for( int i = 0 ; global::Main.Properties.Resources.ButtonDefault.Length > i ; i++ ) {
+                        ProfileButtonData[Define.Profile * 2048 + i] = global::Main.Properties.Resources.ButtonDefault[i];
                     }
                     // Restores the whole profile block, not only the groups the other reset
                     // buttons cover.
-                    for( int i = 0 ; Main.Properties.Resources.ProfileDefault.Length > i ; i++ ) {
-                        ProfileData[Define.Profile][i] = Main.Properties.Resources.ProfileDefault[i];
+                    for( int i = 0 ; global::Main.Properties.Resources.ProfileDefault.Length > i ; i++ ) {
+                        ProfileData[Define.Profile][i] = global::Main.Properties.Resources.ProfileDefault[i];
                     }
                     switch( Define.Profile ) {
                         case 0: Profile0.Content = ""; break;

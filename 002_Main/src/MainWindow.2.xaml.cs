@@ -63,8 +63,8 @@ namespace Main
         //===================================================
         Byte[][] ProfileData = new Byte[4][];
         Byte[][] ProfileOLDData = new Byte[4][];
-        Byte[] ProfileButtonData = new Byte[2048];
-        Byte[] ProfileOLDButtonData = new Byte[2048];
+        Byte[] ProfileButtonData = new Byte[4 * 2048];
+        Byte[] ProfileOLDButtonData = new Byte[4 * 2048];
 
         //===================================================
         //RawInput

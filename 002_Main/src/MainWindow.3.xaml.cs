@@ -103,7 +103,7 @@ namespace Main
         }
         private void SaveProfile()
         {
-            HID.MosartCommand.WriteProfileData(ListDevice[0][0].ToString(), ProfileData[Define.Profile], Define.Profile, (byte)ProfileData[Define.Profile].Length);
+            HID.ZalviriaCommand.WriteProfileData(ListDevice[0][0].ToString(), ProfileData[Define.Profile], Define.Profile, (byte)ProfileData[Define.Profile].Length);
 
             // The copy length comes from profile 0, so all profiles are expected to be the same
             // length.
@@ -147,7 +147,7 @@ namespace Main
                 {
                     data[k] = ProfileButtonData[k + i * 512 + 2048 * Define.Profile];
                 }
-                HID.MosartCommand.WriteButtonData(ListDevice[0][0].ToString(), data, (byte)(i + 4 * Define.Profile));
+                HID.ZalviriaCommand.WriteButtonData(ListDevice[0][0].ToString(), data, (byte)(i + 4 * Define.Profile));
             }
 
             for (int i = 0; i < ProfileData[0].Length; ++i)
@@ -178,10 +178,10 @@ namespace Main
             {
                 // Both writes are placed between StartCommand and EndCommand on the first listed
                 // device.
-                HID.MosartCommand.StartCommand(ListDevice[0][0].ToString());
+                HID.ZalviriaCommand.StartCommand(ListDevice[0][0].ToString());
                 SaveButton();
                 SaveProfile();
-                HID.MosartCommand.EndCommand(ListDevice[0][0].ToString());
+                HID.ZalviriaCommand.EndCommand(ListDevice[0][0].ToString());
 
                 WarningDialog1Text.Text = HID.Language.LanguageArray[0][129];
                 WarngingDialog.Visibility = Visibility.Visible;
@@ -210,7 +210,7 @@ namespace Main
                             // instead.
                             linkprogramByte = new String[] { "", "" };
                         }
-                        HID.MosartCommand.writeLinkProgramRegister(Define.Profile, linkprogramByte, Define.Product, Define.Company);
+                        HID.ZalviriaCommand.writeLinkProgramRegister(Define.Profile, linkprogramByte, Define.Product, Define.Company);
                         break;
                     }
                 }
@@ -228,10 +228,10 @@ namespace Main
                 // The name is stored before saving because SaveButton and SaveProfile look it up
                 // to write the local files back under the same name.
                 SetRegSetting("Profile" + Define.Profile + "Name", textbox.Text.ToString());
-                HID.MosartCommand.StartCommand(ListDevice[0][0].ToString());
+                HID.ZalviriaCommand.StartCommand(ListDevice[0][0].ToString());
                 SaveButton();
                 SaveProfile();
-                HID.MosartCommand.EndCommand(ListDevice[0][0].ToString());
+                HID.ZalviriaCommand.EndCommand(ListDevice[0][0].ToString());
                 InitProfileChange();
                 WarningDialog1Text.Text = HID.Language.LanguageArray[0][129];
                 WarngingDialog.Visibility = Visibility.Visible;

@@ -9,7 +9,6 @@ using System.Windows.Input;
 using System.Windows.Media.Effects;
 using Microsoft.Win32;
 using UILib;
-using Core;
 using SA = System.Windows.Application;
 
 namespace Main
@@ -1146,7 +1145,7 @@ namespace Main
                     else if (label2.Tag.ToString() == "Win10 - Launch App3")
                     {
                         b = 4;
-                        array[0] = 9; array[1] = 250; array[2] = 1;
+                        array[0] = 9; array[1] = 248; array[2] = 1;
                         GetButtonFWData(256 * 8, 0, ref array[3], ref array[4]);
                         GetButtonFWData(32, 0, ref array[5], ref array[6]);
                         GetButtonFWData(32, 256 * 64, ref array[7], ref array[8]);
@@ -1156,7 +1155,7 @@ namespace Main
                     else if (label2.Tag.ToString() == "Win10 - Launch App4")
                     {
                         b = 4;
-                        array[0] = 9; array[1] = 250; array[2] = 1;
+                        array[0] = 9; array[1] = 247; array[2] = 1;
                         GetButtonFWData(256 * 8, 0, ref array[3], ref array[4]);
                         GetButtonFWData(33, 0, ref array[5], ref array[6]);
                         GetButtonFWData(33, 256 * 64, ref array[7], ref array[8]);

@@ -153,9 +153,9 @@ namespace Main
                     return;
                 }
 
-                // Each button owns a 512-byte block and each profile spans 5120 bytes, so B3_D in
-                // profile 1 starts at 512 * 2 + 5120 = 6144.
-                int radd = 512 * Convert.ToByte(val) + 5120 * (int)Define.Profile;
+                // Each button owns a 512-byte block and each profile spans 2048 bytes, so B3_D in
+                // profile 1 starts at 512 * 2 + 2048 = 3072.
+                int radd = 512 * Convert.ToByte(val) + 2048 * (int)Define.Profile;
 
                 ProfileButtonData[radd + 0] = profile_tmp[0];
                 ProfileButtonData[radd + 1] = profile_tmp[1];

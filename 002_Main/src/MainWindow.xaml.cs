@@ -110,8 +110,8 @@ namespace Main
                             switch (Data[3])
                             {
                                 case 0:
-                                    // Data[4] holds one modifier value: 1 is CTRL, 2 is ALT, 4 is
-                                    // SHIFT and 8 is WINDOWS. Value 3 and any other value get no
+                                    // Data[4] holds one modifier value: 1 is CTRL, 2 is SHIFT, 4 is
+                                    // ALT and 8 is WINDOWS. Value 3 and any other value get no
                                     // image.
                                     switch (Data[4])
                                     {
@@ -121,11 +121,11 @@ namespace Main
                                             KeyName.Content = "CTRL";
                                             ButtonPath = "pack://application:,,,/Resources/Share/11-1.png";
                                             break;
-                                        case 4:
+                                        case 2:
                                             KeyName.Content = "SHIFT";
                                             ButtonPath = "pack://application:,,,/Resources/Share/12-1.png";
                                             break;
-                                        case 2:
+                                        case 4:
                                             KeyName.Content = "ALT";
                                             ButtonPath = "pack://application:,,,/Resources/Share/53-1.png";
                                             break;

@@ -18,17 +18,8 @@ namespace Main
 {
     public partial class MainWindow : System.Windows.Window
     {
-        private ArrayList[] ListDevice;
-        private bool LightRes;
-        private double LightCount;
-        private double AnimeCount;
-        private int TimeDelayItemAddress;
-        private const double AnimeMaxCount = 75.0;
-        private System.Windows.Point WindowMouseXY;
         private const int SW_RESTORE = 9;
         private const int SW_SHOWNORMAL = 1;
-        private const int WM_USERCHANGED = 84;
-        private int Count;
         private FrameworkElement m_draggedSource;
 
         [DllImport("user32.dll", ExactSpelling = true, CharSet = CharSet.Auto)]
@@ -45,9 +36,6 @@ namespace Main
 
         [DllImport("user32.dll", EntryPoint = "ShowWindowAsync")]
         private static extern bool ShowWindowAsync(IntPtr hWnd, int nCmdShow);
-
-        [DllImport("user32.dll", EntryPoint = "SendMessage")]
-        public static extern long SendMessage(IntPtr hWnd, uint Msg, uint wParam, uint lParam);
 
         private int CheckLeftButton()
         {
@@ -76,7 +64,7 @@ namespace Main
             // returned so the caller can decide whether to proceed.
             if (num <= 1)
             {
-                WarningDialog1Text.Text = Language.LanguageArray[0][128];
+                WarningDialog1Text.Text = HID.Language.LanguageArray[0][128];
                 WarngingDialog.Visibility = Visibility.Visible;
                 Dialog1.Visibility = Visibility.Visible;
                 Dialog2.Visibility = Visibility.Hidden;
@@ -349,7 +337,7 @@ namespace Main
             }
             // The first five bytes are forwarded before any branching, so Data must have at least
             // five entries. Convert.ToByte throws if an entry is outside 0 to 255.
-            MosartCommand.SetFeedBackCommand(new byte[]
+            ZalviriaCommand.SetFeedBackCommand(new byte[]
             {
                 array[0],
                 array[1],

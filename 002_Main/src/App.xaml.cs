@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace Main
+{
+    public partial class App : Application
+    {
+    }
+}
