@@ -18,14 +18,30 @@ public class MacroTests
                        new ArrayList { 0, ButtonFlags, 0, 0, 0, 0 }, new ArrayList(), new ArrayList() };
     }
 
+    // The key byte UpdateMacro and LKEY_Drop store for a recorded step.
+    private static byte KeyByte(Macro.Macrox Step)
+    {
+        return Macro.GetKeyScanCode(Step.Button, Step.Action, System.Convert.ToInt32(Step.Kcode, 16));
+    }
+
     [Fact]
     public void AKeyPressAndReleaseAreRecorded()
     {
         Macro.initKeyDatax();
         Macro.Macrox down = Macro.RecordMacro(Keyboard(65, 0x1E, 0));
         Macro.Macrox up = Macro.RecordMacro(Keyboard(65, 0x1E, 1));
-        Assert.Equal(new[] { "A", "Key down", "04", "65", null }, new[] { down.Button, down.Action, down.Kcode, down.VisualKcode, down.Delay });
-        Assert.Equal(new[] { "A", "Key up", "04", "65", null }, new[] { up.Button, up.Action, up.Kcode, up.VisualKcode, up.Delay });
+        Assert.Equal(new[] { "A", "Key down", "1E", "65", null }, new[] { down.Button, down.Action, down.Kcode, down.VisualKcode, down.Delay });
+        Assert.Equal(new[] { "A", "Key up", "1E", "65", null }, new[] { up.Button, up.Action, up.Kcode, up.VisualKcode, up.Delay });
+        Assert.Equal(new byte[] { 0x1E, 0x9E }, new[] { KeyByte(down), KeyByte(up) });
+    }
+
+    [Fact]
+    public void AModifierPressStaysApartFromItsRelease()
+    {
+        Macro.Macrox down = Macro.RecordMacro(Keyboard(17, 0x1D, 0));
+        Macro.Macrox up = Macro.RecordMacro(Keyboard(17, 0x1D, 1));
+        Assert.Equal("LEFTCTRL", down.Button);
+        Assert.Equal(new byte[] { 0x1D, 0x9D }, new[] { KeyByte(down), KeyByte(up) });
     }
 
     [Fact]
@@ -59,18 +75,13 @@ public class MacroTests
     {
         Macro.StartRecord(0);
         Thread.Sleep(60);
+        // WndProc records no scroll step, so it takes no delay and moves no mark.
+        Assert.Null(Macro.RecordMacro(Mouse(0x0400)).Delay);
         int first = int.Parse(Macro.RecordMacro(Keyboard(65, 0x1E, 0)).Delay);
         int second = int.Parse(Macro.RecordMacro(Keyboard(65, 0x1E, 1)).Delay);
         Macro.StopRecord();
         Assert.InRange(first, 60, 5000);
         Assert.InRange(second, 0, 50);
         Assert.Null(Macro.RecordMacro(Keyboard(65, 0x1E, 0)).Delay);
-    }
-
-    [Fact]
-    public void AReleaseSetsTheHighBitOfTheKeyByte()
-    {
-        Assert.Equal(0x04, Macro.GetKeyScanCode("A", "Key down", 0x04));
-        Assert.Equal(0x84, Macro.GetKeyScanCode("A", "Key up", 0x04));
     }
 }

@@ -76,6 +76,9 @@ namespace HID
                 {
                     step.Button = (short)Convert.ToInt32(RawData[1][2]) > 0 ? "Scroll Up" : "Scroll Down";
                     step.Action = "Key down";
+                    // WndProc records no scroll step, so it takes no delay and the next step's
+                    // delay still counts from the previous recorded one.
+                    return step;
                 }
             }
             else if (type == 1)
@@ -100,7 +103,8 @@ namespace HID
         }
 
         /// <summary>
-        /// The key byte a macro step stores: the key's usage for a press, with 0x80 set for a release.
+        /// The key byte a macro step stores: the key's scan code set 1 make code (Language's key
+        /// entries) for a press, and its break code, the make code + 0x80, for a release.
         /// </summary>
         public static byte GetKeyScanCode(string Name, string Action, int Kcode)
         {

@@ -26,7 +26,9 @@ namespace Main
                 window.Activate();
             };
             notifyIcon.ContextMenuStrip = new ContextMenuStrip();
-            notifyIcon.ContextMenuStrip.Items.Add("Exit", null, (sender, e) =>
+            // LanguageCom_SelectionChanged starts the icon again after every language change, so
+            // the menu takes the current language's text.
+            notifyIcon.ContextMenuStrip.Items.Add(HID.Language.LanguageArray[0][54], null, (sender, e) =>
             {
                 CloseNotifyIcon();
                 System.Windows.Application.Current.Shutdown();
