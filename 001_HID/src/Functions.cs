@@ -123,8 +123,9 @@ namespace HID
         public static byte[] GetFeature(byte ID, object DevicePath, int ByteLength)
         {
 
-            // An empty path, or a ByteLength of 0, skips the device entirely and returns the
-            // single byte { 0xff }. Callers must not assume the array has ByteLength bytes.
+            // An empty path skips the device, and a ByteLength of 0 opens and closes it unread.
+            // Both return the single byte { 0xff }, so callers must not assume the array has
+            // ByteLength bytes.
             if (DevicePath.ToString().Length > 0)
             {
                 // The handle is opened for every call and closed right after the read, so no
@@ -151,6 +152,7 @@ namespace HID
                     if (Flag) { return TempByte; }
                     else { TempByte[0] = 0xff; return TempByte; }
                 }
+                CloseHandle(Handle);
             }
 
             return new byte[] { 0xff };
@@ -589,7 +591,9 @@ namespace HID
         public static byte[] HIDSetFeature(byte[] SFBuffer, object DevicePath, object HIDDevicePath, int ReturnLength, byte ReturnID, int Checkbyte, uint Length, int delay)
         {
             // Returns the reply to the feature report. If DevicePath is empty, it returns a
-            // zero-filled array of Length bytes instead.
+            // zero-filled array of Length bytes instead. A shorter request is padded with zeros to
+            // Length bytes, the length the device is told.
+            Array.Resize(ref SFBuffer, (int)Length);
             int i = 0;
             byte[] Response = new byte[Length];
             if (DevicePath.ToString().Length > 0)
@@ -621,12 +625,13 @@ namespace HID
         /// <summary>
         /// A null or empty path returns false without touching the device. When nDelayTime is 0 or
         /// more, the wait happens before the handle is closed, so the device is still open while it
-        /// processes the report.
+        /// processes the report. A shorter buffer is padded with zeros to Length bytes.
         /// </summary>
         public static bool SetFeature(byte[] SFBuffer, object DevicePath, uint Length, int nDelayTime = -1)
         {
             if (DevicePath == null)
                 return false;
+            Array.Resize(ref SFBuffer, (int)Length);
             if (DevicePath.ToString().Length > 0)
             {
                 IntPtr TempHandle = NativeMethods.CreateFile(DevicePath.ToString(), 0, 3,
@@ -675,8 +680,8 @@ namespace HID
         {
             #region Mouse_device_ON
 
-            // Sends a fixed five-byte report with a buffer length of 2053, then waits 300 ms
-            // before closing.
+            // Sends a fixed five-byte report, padded to 2053 bytes, then waits 300 ms before
+            // closing.
             return SetFeature(new byte[] {0x0c, 0xc4, 0x00, 
                                             0x00, 0x00 }, HIDDEVICE, (uint)2053, 300);
 
@@ -689,6 +694,8 @@ namespace HID
         {
             int i = 0;
             byte[] Response = new byte[9];
+            byte[] Request = new byte[] { 0xc, 0xc4, 0x8, 0x0, 0x0 };
+            Array.Resize(ref Request, 2053);
             if (HIDDevicePath.ToString().Length > 0)
             {
                 int Respose1 = -1; int Response2 = -1; int A = 0;
@@ -709,7 +716,7 @@ namespace HID
                                                                       0xC0000000,
                                                                       IntPtr.Zero);
                         result = NativeMethods.HidD_SetFeature(TempHandle,
-                                                                new byte[] { 0xc, 0xc4, 0x8, 0x0, 0x0 },
+                                                                Request,
                                                                2053);
 
                         CloseHandle(TempHandle);
@@ -874,7 +881,9 @@ namespace HID
             // This blocks the calling thread, including a UI thread, until the updater exits. An
             // exit code of 0 is the only result treated as success.
             proc.WaitForExit();
-            if (proc.ExitCode == 0)
+            int ExitCode = proc.ExitCode;
+            proc.Dispose();
+            if (ExitCode == 0)
             { return true; }
             else
             { return false; }
