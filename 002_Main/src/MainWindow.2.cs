@@ -139,16 +139,16 @@ namespace Main {
                     Label label = (Label)grid.Children[i];
                     LabelSet.BackGround( label, new Uri( "pack://application:,,,/Resources/Share/HOT_O.png" ) );
                     if( label.Name == "LKEY" ) {
-                        K1L.Stroke = LineA0A0A0;
+                        K1L.Stroke = LineFF0000;
                     }
                     else if( label.Name == "RKEY" ) {
-                        K2L.Stroke = LineA0A0A0;
+                        K2L.Stroke = LineFF0000;
                     }
                     else if( label.Name == "MKEY" ) {
-                        K3L.Stroke = LineA0A0A0;
+                        K3L.Stroke = LineFF0000;
                     }
                     else if( label.Name == "KEY4" ) {
-                        K5L.Stroke = LineA0A0A0;
+                        K5L.Stroke = LineFF0000;
                     }
                     // Returns at the first label without a visible border. The buttons are then
                     // not shown, and labels after it are not repainted.
@@ -408,6 +408,10 @@ namespace Main {
             for( int i = 0 ; Filelist.Length > i ; i++ ) {
                 Filelist[i] = Filelist[i].Replace( Define.MYPROFILES, "" ).Replace( ".P", "" );
             }
+            // With no profile yet, one empty name stands in for the list, so Default000 is made.
+            if( Filelist.Length == 0 ) {
+                Filelist = new string[] { "" };
+            }
 
             // Looks for the first free name from Default000 to Default998. If Default000 and
             // Default001 exist, Default002 is created.
@@ -445,7 +449,7 @@ namespace Main {
             CUSTOM_RECORD.Visibility = Visibility.Visible;
         }
         private void CUS_PIC_DELETE_Click( object sender, RoutedEventArgs e ) {
-            // Transparent rather than null. CUS_OK_Click then treats the macro as having no icon.
+            // Transparent rather than null. CUS_OK_Click then stores the blank icon of a new macro.
             CUS_PIC_BG.Background = Brushes.Transparent;
         }
 
@@ -550,8 +554,8 @@ namespace Main {
             if( Img != null ) {
                 FILEPATH = Define.MYCUSTOM + MacroName.Text + ".png";
             }
-            // When Img is null, ImageSource throws and is caught, so FILEPATH stays null and no
-            // icon is saved.
+            // When Img is null, ImageSource throws and is caught, so FILEPATH stays null and the
+            // blank icon of a new macro is stored instead.
             try {
                 // Built-in icons keep their pack URI. Any other picture is copied into MYCUSTOM as
                 // "<name>.png", and that path is stored.
@@ -559,15 +563,16 @@ namespace Main {
                     FILEPATH = Img.ImageSource.ToString();
                 }
                 else {
-                    // File.Copy does not overwrite. If "<name>.png" already exists the copy throws
-                    // and is swallowed, but FILEPATH still points at the existing file.
-                    File.Copy( Img.ImageSource.ToString().Replace( "file:///", "" ), Define.MYCUSTOM + MacroName.Text + ".png" );
+                    // A new picture replaces an existing "<name>.png". Copying the file onto itself
+                    // throws and is swallowed, and FILEPATH still points at it.
+                    File.Copy( Img.ImageSource.ToString().Replace( "file:///", "" ), Define.MYCUSTOM + MacroName.Text + ".png", true );
                 }
             }
             catch( Exception ) {
             }
             TekenList[CUS_PANEL.Children.Count] = MacroName.Text;
-            TekenList[CUS_PANEL.Children.Count + 1] = FILEPATH;
+            // Every reader of the file makes a Uri of this line, so it is never left empty.
+            TekenList[CUS_PANEL.Children.Count + 1] = FILEPATH ?? "pack://application:,,,/Resources/Share/CUSTOM/iconforcus.png";
             // IsChecked is a nullable bool, so it is written as "True" or "False".
             TekenList[CUS_PANEL.Children.Count + 2] = PMODE.IsChecked.ToString();
             // A macro with the same name replaces the earlier .M file.
@@ -576,10 +581,12 @@ namespace Main {
             GetMyCUList();
             CUSTOM_RECORD.Visibility = Visibility.Hidden;
             // The loop body runs only for i = 0.
+            // The labels show the current profile, so that profile's blocks are updated.
             for( byte i = 0 ; 1 > i ; i++ ) {
-                UpdateMacro( RKEY_N , MacroName.Text , i );
-                UpdateMacro( MKEY_N , MacroName.Text , i );
-                UpdateMacro( KEY4_N , MacroName.Text , i );
+                UpdateMacro( LKEY_N , MacroName.Text , Define.Profile );
+                UpdateMacro( RKEY_N , MacroName.Text , Define.Profile );
+                UpdateMacro( MKEY_N , MacroName.Text , Define.Profile );
+                UpdateMacro( KEY4_N , MacroName.Text , Define.Profile );
             }
         }
         private void ClearCUS_Click( object sender, RoutedEventArgs e ) {
@@ -681,10 +688,9 @@ namespace Main {
                 TB.Text = "0";
                 return;
             }
-            // This replaces only the first two hex digits. PULSE_RGB must already hold six
-            // characters, because this Substring call sits outside the try. For example, R = 16
-            // gives "10".
-            PULSE_RGB.Text = String.Format( "{0:X2}" , Convert.ToByte( PULSE_R.Text ) ) + PULSE_RGB.Text.Substring( 2 , 2 ) + PULSE_RGB.Text.Substring( 4 , 2 );
+            // This replaces only the first two hex digits. A PULSE_RGB shorter than six characters
+            // is read padded with zeros. For example, R = 16 gives "10".
+            PULSE_RGB.Text = String.Format( "{0:X2}" , Convert.ToByte( PULSE_R.Text ) ) + PULSE_RGB.Text.PadRight( 6 , '0' ).Substring( 2 , 2 ) + PULSE_RGB.Text.PadRight( 6 , '0' ).Substring( 4 , 2 );
         }
 
         private void PULSE_G_TextChanged( object sender , TextChangedEventArgs e ) {
@@ -705,7 +711,7 @@ namespace Main {
                 TB.Text = "0";
                 return;
             }
-            PULSE_RGB.Text = PULSE_RGB.Text.Substring( 0 , 2 ) + String.Format( "{0:X2}" , Convert.ToByte( PULSE_G.Text ) ) + PULSE_RGB.Text.Substring( 4 , 2 );
+            PULSE_RGB.Text = PULSE_RGB.Text.PadRight( 6 , '0' ).Substring( 0 , 2 ) + String.Format( "{0:X2}" , Convert.ToByte( PULSE_G.Text ) ) + PULSE_RGB.Text.PadRight( 6 , '0' ).Substring( 4 , 2 );
         }
 
         private void PULSE_B_TextChanged( object sender , TextChangedEventArgs e ) {
@@ -726,7 +732,7 @@ namespace Main {
                 TB.Text = "0";
                 return;
             }
-            PULSE_RGB.Text = PULSE_RGB.Text.Substring( 0 , 2 ) + PULSE_RGB.Text.Substring( 2 , 2 ) + String.Format( "{0:X2}" , Convert.ToByte( PULSE_B.Text ) );
+            PULSE_RGB.Text = PULSE_RGB.Text.PadRight( 6 , '0' ).Substring( 0 , 2 ) + PULSE_RGB.Text.PadRight( 6 , '0' ).Substring( 2 , 2 ) + String.Format( "{0:X2}" , Convert.ToByte( PULSE_B.Text ) );
         }
         #endregion
     }

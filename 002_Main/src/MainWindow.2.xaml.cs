@@ -111,11 +111,12 @@ namespace Main
 
             if (UPDOWN == 2)
             {
-                // Only the label is capped, not the Tag. "12000" shows "10000\nms" while the Tag
-                // still reads "Delay,12000ms".
+                // The label and the Tag are capped at the editor's maximum. "12000" shows
+                // "10000\nms" and the Tag reads "Delay,10000ms".
                 if (Convert.ToInt32(Key) > 10000)
                 {
                     Key = "10000";
+                    Data = "Delay,10000ms";
                 }
                 R1.Content = Key + "\nms";
                 R1.HorizontalContentAlignment = System.Windows.HorizontalAlignment.Center;
@@ -206,11 +207,13 @@ namespace Main
             R2.PreviewMouseLeftButtonDown += new MouseButtonEventHandler(MDelayEdit_Click);
 
             String[] Temp = Data.Split(',');
-            // Five fields means one field held a comma. The last two fields are shifted down so
-            // that Temp[3] holds the final value.
+            // Five fields means the key itself was a comma, which split into two empty fields. The
+            // comma goes back into Temp[0] and the other fields move down, so Temp[3] holds the
+            // final value.
             if (Temp.Length == 5)
             {
-                Temp[1] = ",";
+                Temp[0] = ",";
+                Temp[1] = Temp[2];
                 Temp[2] = Temp[3];
                 Temp[3] = Temp[4];
             }

@@ -150,9 +150,9 @@ namespace Main
                 HID.ZalviriaCommand.WriteButtonData(ListDevice[0][0].ToString(), data, (byte)(i + 4 * Define.Profile));
             }
 
-            for (int i = 0; i < ProfileData[0].Length; ++i)
+            for (int i = 0; i < 2048; ++i)
             {
-                ProfileOLDButtonData[i] = ProfileButtonData[i];
+                ProfileOLDButtonData[i + 2048 * Define.Profile] = ProfileButtonData[i + 2048 * Define.Profile];
             }
             byte[] NewProfileData = new byte[2048];
 
@@ -201,6 +201,9 @@ namespace Main
                     textbox = (TextBox)ProfileList_W.Children[i];
                     if (textbox.IsKeyboardFocused == true)
                     {
+                        // A rename not confirmed with Return is dropped, as losing focus drops it,
+                        // so the files of the stored name are read.
+                        textbox.Text = StringTemp;
                         profileByte = System.IO.File.ReadAllBytes(Define.MYPROFILES + textbox.Text + ".P");
                         buttonByte = System.IO.File.ReadAllBytes(Define.MYPROFILES + textbox.Text + ".B");
                         try { linkprogramByte = System.IO.File.ReadAllLines(Define.MYPROFILES + textbox.Text + ".L"); }
@@ -246,21 +249,9 @@ namespace Main
         {
             if (LanguageCom.SelectedIndex != -1)
             {
-                RegistryKey rk = Registry.CurrentUser;
-                rk = rk.OpenSubKey("Software", true);
-                // Each level is created before the next level is opened. CreateSubKey also opens a
-                // key that already exists.
-                rk = rk.CreateSubKey("GALRAZO GLOBAL");
-
-                rk = Registry.CurrentUser;
-                rk = rk.OpenSubKey("Software", true);
-                rk = rk.OpenSubKey("GALRAZO GLOBAL", true);
-                rk = rk.CreateSubKey("R.A.T. 2+");
-
-                rk = Registry.CurrentUser;
-                rk = rk.OpenSubKey("Software", true);
-                rk = rk.OpenSubKey("GALRAZO GLOBAL", true);
-                rk = rk.OpenSubKey("R.A.T. 2+", true);
+                // CreateSubKey creates each missing level and also opens a key that already
+                // exists. The key is closed once the language is stored.
+                RegistryKey rk = Registry.CurrentUser.CreateSubKey("Software\\GALRAZO GLOBAL\\R.A.T. 2+");
                 // A missing Language value converts to 0.
                 int prevlang = Convert.ToInt32(rk.GetValue("Language"));
                 // These defaults are kept when the selected index is above 3.
@@ -275,6 +266,7 @@ namespace Main
                 }
                 LanguageCom.Width = Width;
                 rk.SetValue("Language", Language.ToString());
+                rk.Close();
                 // When the same language is chosen again, 1033 is passed as the previous language.
                 if (prevlang == Language)
                 {
@@ -354,10 +346,12 @@ namespace Main
             {
                 String[] split = source[j].Split(',');
                 // A line with five fields means the key itself was a comma that Split broke apart,
-                // so the fields are shifted back into their usual positions.
+                // so the comma goes back into [0] and the fields are shifted back into their usual
+                // positions.
                 if (split.Length == 5)
                 {
-                    split[1] = ",";
+                    split[0] = ",";
+                    split[1] = split[2];
                     split[2] = split[3];
                     split[3] = split[4];
                 }

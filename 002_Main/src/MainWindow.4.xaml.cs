@@ -150,13 +150,15 @@ namespace Main
                         // up" or a delay text such as "20ms". [2] is parsed as hexadecimal and [3]
                         // as a decimal kind code.
                         string[] array4 = array2[j].Split(',');
-                        // A field that is a single comma splits into two empty strings, giving
-                        // five parts. This step puts "," back into [1] and moves the last two
-                        // parts down. Example: "name,,,hex,kind" first becomes ["name", "", "",
-                        // "hex", "kind"], then [0..3] read as ["name", ",", "hex", "kind"].
+                        // A name that is a single comma splits into two empty strings, giving
+                        // five parts. This step puts "," back into [0] and moves the last three
+                        // parts down. Example: ",,Key down,hex,kind" first becomes ["", "",
+                        // "Key down", "hex", "kind"], then [0..3] read as [",", "Key down", "hex",
+                        // "kind"].
                         if (array4.Length == 5)
                         {
-                            array4[1] = ",";
+                            array4[0] = ",";
+                            array4[1] = array4[2];
                             array4[2] = array4[3];
                             array4[3] = array4[4];
                         }

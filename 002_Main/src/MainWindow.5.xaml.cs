@@ -250,9 +250,10 @@ namespace Main
                 TimeEdit_TextBox.Text = "0";
             }
 
-            TimeDelaySlider.Value = Convert.ToInt32(TimeEdit_TextBox.Text);
-            // The slider clamps the value to its range, so reading it back shows the clamped
-            // number in the box.
+            // A digit string too long for an int is above the slider's range, so it takes the
+            // maximum. The slider clamps the value to its range, so reading it back shows the
+            // clamped number in the box.
+            TimeDelaySlider.Value = int.TryParse(TimeEdit_TextBox.Text, out int Delay) ? Delay : TimeDelaySlider.Maximum;
             TimeEdit_TextBox.Text = ((int)TimeDelaySlider.Value).ToString();
         }
 

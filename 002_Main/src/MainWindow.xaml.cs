@@ -519,6 +519,9 @@ namespace Main
                         switch (Define.Profile)
                         {
                             case 0x00: Profile0.IsChecked = true; break;
+                            case 0x01: Profile1.IsChecked = true; break;
+                            case 0x02: Profile2.IsChecked = true; break;
+                            case 0x03: Profile3.IsChecked = true; break;
                         }
                     }
                     CurrentApp = NowApp;

@@ -416,13 +416,13 @@ namespace Main
                             DPI1.IsChecked = true;
                             break;
                         case 1:
-                            DPI1.IsChecked = true;
+                            DPI2.IsChecked = true;
                             break;
                         case 2:
-                            DPI1.IsChecked = true;
+                            DPI3.IsChecked = true;
                             break;
                         case 3:
-                            DPI1.IsChecked = true;
+                            DPI4.IsChecked = true;
                             break;
                     }
                     // The raw zero-based DPI level is stored into the newly selected profile
@@ -436,11 +436,9 @@ namespace Main
         {
             try
             {
-                // Each level is created first, so the chained OpenSubKey calls below never hit a
-                // missing key.
-                Registry.CurrentUser.OpenSubKey("Software", true).CreateSubKey(Define.Company);
-                Registry.CurrentUser.OpenSubKey("Software", true).OpenSubKey(Define.Company, true).CreateSubKey(Define.Product);
-                Registry.CurrentUser.OpenSubKey("Software", true).OpenSubKey(Define.Company, true).OpenSubKey(Define.Product, true).SetValue(Key, Value);
+                // CreateSubKey creates each missing level and opens the key; using closes it.
+                using (RegistryKey rk = Registry.CurrentUser.CreateSubKey("Software\\" + Define.Company + "\\" + Define.Product))
+                    rk.SetValue(Key, Value);
             }
             catch (SystemException)
             {
@@ -456,11 +454,10 @@ namespace Main
             {
                 // Reading also creates the key path, so a first read on a clean profile leaves
                 // empty keys behind.
-                Registry.CurrentUser.OpenSubKey("Software", true).CreateSubKey(Define.Company);
-                Registry.CurrentUser.OpenSubKey("Software", true).OpenSubKey(Define.Company, true).CreateSubKey(Define.Product);
                 // For a missing value, GetValue returns null and ToString then throws a
                 // NullReferenceException. That is a SystemException, so the caller gets "".
-                result = Registry.CurrentUser.OpenSubKey("Software", true).OpenSubKey(Define.Company, true).OpenSubKey(Define.Product, true).GetValue(Key).ToString();
+                using (RegistryKey rk = Registry.CurrentUser.CreateSubKey("Software\\" + Define.Company + "\\" + Define.Product))
+                    result = rk.GetValue(Key).ToString();
             }
             catch (SystemException)
             {
