@@ -28,6 +28,7 @@ namespace Main
         // The registry key is HKCU\Software\Company\Product.
         public const string Company = "GALRAZO GLOBAL";
         public const string Product = "R.A.T. 2+";
+        public const string RegistryPath = "Software\\" + Company + "\\" + Product;
 
         // File names are appended to these folders, so each ends with a separator.
         public static readonly string MYPROFILES = Folder("Profiles");

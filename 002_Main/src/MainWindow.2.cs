@@ -690,7 +690,8 @@ namespace Main {
             }
             // This replaces only the first two hex digits. A PULSE_RGB shorter than six characters
             // is read padded with zeros. For example, R = 16 gives "10".
-            PULSE_RGB.Text = String.Format( "{0:X2}" , Convert.ToByte( PULSE_R.Text ) ) + PULSE_RGB.Text.PadRight( 6 , '0' ).Substring( 2 , 2 ) + PULSE_RGB.Text.PadRight( 6 , '0' ).Substring( 4 , 2 );
+            string RGB = PULSE_RGB.Text.PadRight( 6 , '0' );
+            PULSE_RGB.Text = String.Format( "{0:X2}" , Convert.ToByte( PULSE_R.Text ) ) + RGB.Substring( 2 , 2 ) + RGB.Substring( 4 , 2 );
         }
 
         private void PULSE_G_TextChanged( object sender , TextChangedEventArgs e ) {
@@ -711,7 +712,8 @@ namespace Main {
                 TB.Text = "0";
                 return;
             }
-            PULSE_RGB.Text = PULSE_RGB.Text.PadRight( 6 , '0' ).Substring( 0 , 2 ) + String.Format( "{0:X2}" , Convert.ToByte( PULSE_G.Text ) ) + PULSE_RGB.Text.PadRight( 6 , '0' ).Substring( 4 , 2 );
+            string RGB = PULSE_RGB.Text.PadRight( 6 , '0' );
+            PULSE_RGB.Text = RGB.Substring( 0 , 2 ) + String.Format( "{0:X2}" , Convert.ToByte( PULSE_G.Text ) ) + RGB.Substring( 4 , 2 );
         }
 
         private void PULSE_B_TextChanged( object sender , TextChangedEventArgs e ) {
@@ -732,7 +734,8 @@ namespace Main {
                 TB.Text = "0";
                 return;
             }
-            PULSE_RGB.Text = PULSE_RGB.Text.PadRight( 6 , '0' ).Substring( 0 , 2 ) + PULSE_RGB.Text.PadRight( 6 , '0' ).Substring( 2 , 2 ) + String.Format( "{0:X2}" , Convert.ToByte( PULSE_B.Text ) );
+            string RGB = PULSE_RGB.Text.PadRight( 6 , '0' );
+            PULSE_RGB.Text = RGB.Substring( 0 , 2 ) + RGB.Substring( 2 , 2 ) + String.Format( "{0:X2}" , Convert.ToByte( PULSE_B.Text ) );
         }
         #endregion
     }

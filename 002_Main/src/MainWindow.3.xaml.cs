@@ -251,7 +251,7 @@ namespace Main
             {
                 // CreateSubKey creates each missing level and also opens a key that already
                 // exists. The key is closed once the language is stored.
-                RegistryKey rk = Registry.CurrentUser.CreateSubKey("Software\\GALRAZO GLOBAL\\R.A.T. 2+");
+                RegistryKey rk = Registry.CurrentUser.CreateSubKey(Define.RegistryPath);
                 // A missing Language value converts to 0.
                 int prevlang = Convert.ToInt32(rk.GetValue("Language"));
                 // These defaults are kept when the selected index is above 3.

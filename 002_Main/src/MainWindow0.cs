@@ -437,7 +437,7 @@ namespace Main
             try
             {
                 // CreateSubKey creates each missing level and opens the key; using closes it.
-                using (RegistryKey rk = Registry.CurrentUser.CreateSubKey("Software\\" + Define.Company + "\\" + Define.Product))
+                using (RegistryKey rk = Registry.CurrentUser.CreateSubKey(Define.RegistryPath))
                     rk.SetValue(Key, Value);
             }
             catch (SystemException)
@@ -456,7 +456,7 @@ namespace Main
                 // empty keys behind.
                 // For a missing value, GetValue returns null and ToString then throws a
                 // NullReferenceException. That is a SystemException, so the caller gets "".
-                using (RegistryKey rk = Registry.CurrentUser.CreateSubKey("Software\\" + Define.Company + "\\" + Define.Product))
+                using (RegistryKey rk = Registry.CurrentUser.CreateSubKey(Define.RegistryPath))
                     result = rk.GetValue(Key).ToString();
             }
             catch (SystemException)
