@@ -1,533 +1,1060 @@
 using System;
-using System.Windows;
-using System.Windows.Input;
-using System.Windows.Media;
-using System.Windows.Resources;
-using System.Windows.Controls;
-using System.Drawing.Imaging;
-using System.IO;
-using System.IO.Ports;
+using System.Collections;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using System.ComponentModel;
 using System.Diagnostics;
-using WinForms = System.Drawing;
-using HID;
+using System.IO;
+using System.Resources;
+using System.Runtime.InteropServices.ComTypes;
+using System.Windows.Controls.Primitives;
+using System.Windows.Input;
+using System.Windows.Resources;
+using System.Windows;
+using System.Windows.Media;
+using System.Windows.Controls;
+using System.Windows.Media.Animation;
 using System.Windows.Threading;
+using System.Threading;
+
+//===================================================
+//LIBRARY
+//===================================================
+using Lib;
+using HID;
+using UILib;
+using System.Windows.Interop;
+using System.Runtime.CompilerServices;
 
 namespace Main
 {
-    /// <summary>
-    /// MainWindow.xaml 的互動邏輯
-    /// </summary>
+    //===================================================
+    //Main Window
+    //===================================================
     public partial class MainWindow : Window
     {
-        /// <summary>
-        /// Shows the action stored for one button of the current profile. It sets KeyName's text
-        /// and, when an image path is found, paints Key with it. Key.Name must be one of the eight
-        /// button labels; any other name falls back to button 0.
-        /// </summary>
-        private void GetButtonImage(Label Key, Label KeyName, Boolean isBackground)
+        #region Arrays and Strings
+
+        //===================================================
+        //Control
+        //===================================================
+        SolidColorBrush LightColor = new SolidColorBrush(Color.FromRgb(255, 0, 0));
+        SolidColorBrush LineA0A0A0 = new SolidColorBrush(Color.FromRgb(160, 160, 160));
+        SolidColorBrush Line808080 = new SolidColorBrush(Color.FromRgb(128, 128, 128));
+        SolidColorBrush LineFF0000 = new SolidColorBrush(Color.FromRgb(255, 0, 0));
+        SolidColorBrush Line000000 = new SolidColorBrush(Color.FromRgb(0, 0, 0));
+        DispatcherTimer StartListDevice = new DispatcherTimer();
+        DispatcherTimer MainAnime = new DispatcherTimer();
+        DispatcherTimer LightAnime = new DispatcherTimer();
+        DispatcherTimer LinkProgram = new DispatcherTimer();
+        ArrayList[] ListDevice;
+        String StringTemp = "";
+        String CurrentApp = "";
+        String NowApp = "";
+        RadioButton[] Device = new RadioButton[4];
+        bool LightRes;
+        Double LightCount = 0,AnimeCount = 0;
+        int TimeDelayItemAddress;
+        BackgroundWorker ReadData = new BackgroundWorker();
+        ContextMenu Menu = new ContextMenu();
+
+        //===================================================
+        //Profile
+        //===================================================
+        Byte[][] ProfileData = new Byte[4][];
+        Byte[][] ProfileOLDData = new Byte[4][];
+        Byte[] ProfileButtonData = new Byte[4 * 2048];
+        Byte[] ProfileOLDButtonData = new Byte[4 * 2048];
+
+        //===================================================
+        //RawInput
+        //===================================================
+        const int WM_USERCHANGED = 0x54;
+        int Count = 0;
+        Point WindowMouseXY;
+
+        //===================================================
+        //SendMessage
+        //===================================================
+        [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "SendMessage")]
+        public static extern long SendMessage(nint hWnd, UInt32 Msg, UInt32 wParam, UInt32 lParam);
+        
+        //===================================================
+        //APP Mouse
+        //===================================================
+        static Macro.Macrox KeyData;
+        const Double AnimeMaxCount = 75;
+        #endregion
+       
+        //===================================================
+        //Create CUS PANEL BUTTON
+        //===================================================
+        Grid CreateCUS_KEYICON(String Key, Byte UPDOWN, bool MorK, String Data)
         {
-            byte[] Data = new byte[5];
+            // This builds one 50x50 macro tile: a radio button with the label and a close button
+            // in the top-right corner. UPDOWN is 0 for key down, 1 for key up and 2 for a delay,
+            // in which case Key must be numeric or Convert throws.
+            Grid G2 = new Grid { Width = 50, Height = 50 };
+            G2.MouseEnter += new MouseEventHandler(G_MouseEnter);
+            G2.MouseLeave += new MouseEventHandler(G_MouseLeave);
 
-            int Offset;
-            byte ButtonID = 0;
+            RadioButton R1 = new RadioButton();
+            R1.Content = Key;
+            R1.Width = 50;
+            R1.Height = 50;
 
-            // KEY8 takes ID 8, not 7. The DPI cycle switch below maps 8 back to list index 7.
-            if (Key.Name == "LKEY") { ButtonID = 0; }
-            else if (Key.Name == "RKEY") { ButtonID = 1; }
-            else if (Key.Name == "MKEY") { ButtonID = 2; }
-            else if (Key.Name == "KEY4") { ButtonID = 3; }
-            else if (Key.Name == "KEY5") { ButtonID = 4; }
-            else if (Key.Name == "KEY6") { ButtonID = 5; }
-            else if (Key.Name == "KEY7") { ButtonID = 6; }
-            else if (Key.Name == "KEY8") { ButtonID = 8; }
-            // Each button record is 0x200 bytes and each profile step adds 0x800. For example,
-            // profile 1 with KEY4 (ID 3) gives 0x600 + 0x800 = 0xE00.
-            Offset = 0x200 * ButtonID + 0x800 * Define.Profile;
-            Data[0] = ProfileButtonData[Offset];
-            Data[1] = ProfileButtonData[1 + Offset];
-            Data[2] = ProfileButtonData[2 + Offset];
-            // Record byte 3 is not read, so Data[3] and Data[4] come from record bytes 4 and 5.
-            Data[3] = ProfileButtonData[4 + Offset];
-            Data[4] = ProfileButtonData[5 + Offset];
-            
-            String ButtonPath = "";
+            R1.Style = ((Style)FindResource("CUS_KEY"));
+            R1.Foreground = Brushes.White;
+            R1.FontSize = 12;
 
-            // Data[1] picks the function group. The codes in this first group defer to Data[0],
-            // while the other listed codes map straight to one action with its own image.
-            switch (Data[1])
+            R1.PreviewMouseLeftButtonDown += new MouseButtonEventHandler(MDelayEdit_Click);
+
+            if (UPDOWN == 2)
             {
-                case 0:
-                case 13:
-                case 14:
-                case 15:
-                case 16:
-                case 17:
-                case 30:
-                    // Going by the labels below, Data[0] 0 is a mouse button, 4 a keyboard key and
-                    // 9 a device function. Any other value leaves ButtonPath empty.
-                    switch (Data[0])
+                // The label and the Tag are capped at the editor's maximum. "12000" shows
+                // "10000\nms" and the Tag reads "Delay,10000ms".
+                if (Convert.ToInt32(Key) > 10000)
+                {
+                    Key = "10000";
+                    Data = "Delay,10000ms";
+                }
+                R1.Content = Key + "\nms";
+                R1.HorizontalContentAlignment = System.Windows.HorizontalAlignment.Center;
+                R1.VerticalContentAlignment = System.Windows.VerticalAlignment.Center;
+                R1.Tag = Data;
+                LabelSet.BackGround(R1, new System.Uri("pack://application:,,,/Resources/Share/CUSTOM/DBG1-1.png"));
+            }
+            else
+            {
+                // Mouse tiles put the label at the bottom with 30 of top padding, and key tiles
+                // center it. Key up uses the -1-1 background and key down the -1-2, the same as
+                // ListCUS_KEYICON.
+                if (MorK)
+                {
+                    R1.HorizontalContentAlignment = System.Windows.HorizontalAlignment.Center;
+                    R1.Padding = new System.Windows.Thickness(0, 30, 0, 0);
+                    if (UPDOWN == 1)
                     {
-                        case 0:
-                            // Data[3] holds one value per mouse button: 1, 2, 4, 8 and 16. Value 3
-                            // and any unlisted value leave the path empty.
-                            switch (Data[3])
+                        R1.Tag = Data;
+                        LabelSet.BackGround(R1, new System.Uri("pack://application:,,,/Resources/Share/CUSTOM/MBG-1-1.png"));
+                    }
+                    else
+                    {
+                        R1.Tag = Data;
+                        LabelSet.BackGround(R1, new System.Uri("pack://application:,,,/Resources/Share/CUSTOM/MBG-1-2.png"));
+                    }
+                }
+                else
+                {
+                    R1.HorizontalContentAlignment = System.Windows.HorizontalAlignment.Center;
+                    R1.VerticalContentAlignment = System.Windows.VerticalAlignment.Center;
+                    if (UPDOWN == 1)
+                    {
+                        R1.Tag = Data;
+                        LabelSet.BackGround(R1, new System.Uri("pack://application:,,,/Resources/Share/CUSTOM/KBG-1-1.png"));
+                    }
+                    else
+                    {
+                        R1.Tag = Data;
+                        LabelSet.BackGround(R1, new System.Uri("pack://application:,,,/Resources/Share/CUSTOM/KBG-1-2.png"));
+                    }
+                }
+            }
+
+            Button B2 = new Button();
+            B2.HorizontalAlignment = System.Windows.HorizontalAlignment.Right;
+            B2.VerticalAlignment = System.Windows.VerticalAlignment.Top;
+            B2.Height = 18;
+            B2.Width = 18;
+            B2.Content = "";
+            B2.Visibility = System.Windows.Visibility.Hidden;
+            // Clicking this button runs COMMAND_Click, which removes the whole tile from
+            // CUS_PANEL.
+            B2.Click += new RoutedEventHandler(COMMAND_Click);
+
+            B2.Style = ((Style)FindResource("CloseButton2"));
+
+            G2.Children.Add(R1);
+            G2.Children.Add(B2);
+
+            return G2;
+        }
+
+        /// <summary>
+        /// This rebuilds a tile from a stored string, either "Delay,&lt;n&gt;ms" or
+        /// "Button,Action,Kcode,VisualKcode". Any other string with fewer than four fields throws
+        /// at Temp[3].
+        /// </summary>
+        Grid ListCUS_KEYICON(String Data)
+        {
+            String Key = "";
+            Grid G2 = new Grid();
+            G2.Width = 50;
+            G2.Height = 50;
+
+            G2.MouseEnter += new MouseEventHandler(G_MouseEnter);
+            G2.MouseLeave += new MouseEventHandler(G_MouseLeave);
+
+            RadioButton R2 = new RadioButton();
+            R2.Width = 50;
+            R2.Height = 50;
+
+            R2.Style = ((Style)FindResource("CUS_KEY"));
+            R2.Foreground = Brushes.White;
+            R2.FontSize = 12;
+            R2.Tag = Data;
+
+            R2.PreviewMouseLeftButtonDown += new MouseButtonEventHandler(MDelayEdit_Click);
+
+            String[] Temp = Data.Split(',');
+            // Five fields means the key itself was a comma, which split into two empty fields. The
+            // comma goes back into Temp[0] and the other fields move down, so Temp[3] holds the
+            // final value.
+            if (Temp.Length == 5)
+            {
+                Temp[0] = ",";
+                Temp[1] = Temp[2];
+                Temp[2] = Temp[3];
+                Temp[3] = Temp[4];
+            }
+
+            // These are the same short labels WndProc gives while recording.
+            if (Temp[0] == "Left Click")
+            {
+                Key = "L";
+            }
+            else if (Temp[0] == "Right Click")
+            {
+                Key = "R";
+            }
+            else if (Temp[0] == "Scroll Click")
+            {
+                Key = "M";
+            }
+            else if (Temp[0] == "Forward")
+            {
+                Key = "5";
+            }
+            else if (Temp[0] == "Backward")
+            {
+                Key = "4";
+            }
+            else if (Temp[0] == "Scroll Up")
+            {
+                Key = "UP";
+            }
+            else if (Temp[0] == "Scroll Down")
+            {
+                Key = "DOWN";
+            }
+            else
+            {
+                Key = Temp[0];
+            }
+
+            if (Temp[0] == "Delay")
+            {
+                // "Delay,250ms" shows "250\nms" and keeps "Delay,250ms" as the Tag.
+                R2.Content = Temp[1].Replace("ms", "") + "\nms";
+                R2.Tag = "Delay," + Temp[1];
+                R2.HorizontalContentAlignment = System.Windows.HorizontalAlignment.Center;
+                R2.VerticalContentAlignment = System.Windows.VerticalAlignment.Center;
+                LabelSet.BackGround(R2, new System.Uri("pack://application:,,,/Resources/Share/CUSTOM/DBG1-1.png"));
+            }
+            else
+            {
+                // A value below 300 counts as a keyboard key, and 300 or more as a mouse button.
+                // An action other than "Key down" or "Key up" leaves the tile with no content or
+                // background.
+                if (Convert.ToInt32(Temp[3]) < 300)
+                {
+                    R2.HorizontalContentAlignment = System.Windows.HorizontalAlignment.Center;
+                    R2.VerticalContentAlignment = System.Windows.VerticalAlignment.Center;
+                    if (Temp[1] == "Key down")
+                    {
+                        R2.Content = Key;
+                        LabelSet.BackGround(R2, new System.Uri("pack://application:,,,/Resources/Share/CUSTOM/KBG-1-2.png"));
+                    }
+                    else if (Temp[1] == "Key up")
+                    {
+                        R2.Content = Key;
+                        LabelSet.BackGround(R2, new System.Uri("pack://application:,,,/Resources/Share/CUSTOM/KBG-1-1.png"));
+                    }
+
+                }
+                else
+                {
+                    R2.HorizontalContentAlignment = System.Windows.HorizontalAlignment.Center;
+                    R2.Padding = new System.Windows.Thickness(0, 30, 0, 0);
+                    if (Temp[1] == "Key down")
+                    {
+                        R2.Content = Key;
+                        LabelSet.BackGround(R2, new System.Uri("pack://application:,,,/Resources/Share/CUSTOM/MBG-1-2.png"));
+                    }
+                    else if (Temp[1] == "Key up")
+                    {
+                        R2.Content = Key;
+                        LabelSet.BackGround(R2, new System.Uri("pack://application:,,,/Resources/Share/CUSTOM/MBG-1-1.png"));
+                    }
+                }
+            }
+
+
+            Button B2 = new Button();
+            B2.HorizontalAlignment = System.Windows.HorizontalAlignment.Right;
+            B2.VerticalAlignment = System.Windows.VerticalAlignment.Top;
+            B2.Height = 18;
+            B2.Width = 18;
+            B2.Content = "";
+            B2.Visibility = System.Windows.Visibility.Hidden;
+            B2.Click += new RoutedEventHandler(COMMAND_Click);
+
+            B2.Style = ((Style)FindResource("CloseButton2"));
+
+            G2.Children.Add(R2);
+            G2.Children.Add(B2);
+            return G2;
+        }
+
+        //===================================================
+        //Hook Raw Input
+        //===================================================
+        private IntPtr WndProc(IntPtr hwnd, int Msg, IntPtr wParam, IntPtr lParam, ref bool handled)
+        {
+            uint GetDev = 0;
+            switch (Msg)
+            {
+                // This is WM_DEVICECHANGE with DBT_DEVNODES_CHANGED. Starting the timer only when
+                // it is idle keeps a burst of notifications from restarting its wait.
+                case 0x0219:
+                    int Temp = wParam.ToInt32();
+                    if (Temp == 0x0007)
+                    {
+                        if (!StartListDevice.IsEnabled)
+                        {
+                            StartListDevice.Start();
+                        }
+                    }
+
+                    break;
+                case Rawinput.WM_INPUT:
+                    ArrayList[] RawData = Rawinput.GetRawData(lParam);
+                    DevieID.GetDeviceRawInputPID(RawData);
+
+                    // The first call, with a null buffer, only fills GetDev with the size needed.
+                    // The second call fills a buffer of that size, which is freed as soon as the
+                    // name is copied out.
+                    Rawinput.GetRawInputDeviceInfo((IntPtr)RawData[0][2], Rawinput.RIDI_DEVICENAME, IntPtr.Zero, ref GetDev);
+                    IntPtr dev = Marshal.AllocHGlobal((int)GetDev);
+                    Rawinput.GetRawInputDeviceInfo((IntPtr)RawData[0][2], Rawinput.RIDI_DEVICENAME, dev, ref GetDev);
+
+                    String Temp2 = Marshal.PtrToStringAnsi(dev);
+                    Marshal.FreeHGlobal(dev);
+                    // Only input whose device name contains both strings goes to GetDeviceRawData,
+                    // and only when RawData[0][1] is 2.
+                    if (Temp2.Contains("_12CF") && Temp2.Contains("_0C02"))
+                    {
+                        switch (Convert.ToInt32(RawData[0][1]))
+                        {
+                            case 0x0002:
+                                GetDeviceRawData(RawData[3]);
+                                break;
+                        }
+                    }
+                    if (Msg == Rawinput.WM_INPUT)
+                    {
+                        // Events are recorded only while the pointer is over the recording area,
+                        // so normal use of the window is not recorded.
+                        if (mouse_CUS.IsMouseOver || CUS_Grid.IsMouseOver)
+                        {
+                            KeyData = Macro.RecordMacro(RawData);
+
+                            if (KeyData.Button == null)
                             {
-                                case 3:
-                                    break;
-                                case 1:
-                                    // A button mapped to its own default action gets no image, and
-                                    // the return skips the image step at the end. Only the left
-                                    // button keeps a text label in that case.
-                                    if (Key.Name == "LKEY") { KeyName.Content = "Left Click"; Key.BorderBrush = null; return; }
-                                    KeyName.Content = "Left Click";
-                                    ButtonPath = "pack://application:,,,/Resources/Share/109-1.png";
-                                    break;
-                                case 2:
-                                    if (Key.Name == "RKEY") { KeyName.Content = ""; Key.BorderBrush = null; return; }
-                                    KeyName.Content = "Right Click";
-                                    ButtonPath = "pack://application:,,,/Resources/Share/110-1.png";
-                                    break;
-                                case 4:
-                                    if (Key.Name == "MKEY") { KeyName.Content = ""; Key.BorderBrush = null; return; }
-                                    KeyName.Content = "Scroll Click";
-                                    ButtonPath = "pack://application:,,,/Resources/Share/143-1.png";
-                                    break;
-                                case 8:
-                                    if (Key.Name == "KEY5") { KeyName.Content = ""; Key.BorderBrush = null; return; }
-                                    KeyName.Content = "Backward";
-                                    ButtonPath = "pack://application:,,,/Resources/Share/132-1.png";
-                                    break;
-                                case 16:
-                                    KeyName.Content = "Forward";
-                                    ButtonPath = "pack://application:,,,/Resources/Share/133-1.png";
-                                    break;
+                                return IntPtr.Zero;
                             }
-                            break;
-                        case 4:
-                            // Data[3] is the key code, following the USB HID keyboard usage table
-                            // (4 is A, 40 is ENTER). Zero means a modifier on its own, chosen by
-                            // Data[4].
-                            switch (Data[3])
+
+                            if (KeyData.Action == "Key up" || KeyData.Action == "Key down")
                             {
-                                case 0:
-                                    // Data[4] holds one modifier value: 1 is CTRL, 2 is SHIFT, 4 is
-                                    // ALT and 8 is WINDOWS. Value 3 and any other value get no
-                                    // image.
-                                    switch (Data[4])
+                                String Data = "";
+                                Boolean MorK = false;
+                                Byte type = 0;
+                                // Any failure while building the tiles drops that one event and
+                                // leaves the message hook running.
+                                try
+                                {
+                                    if (KeyData.Action == "Key up")
                                     {
-                                        case 3:
-                                            break;
-                                        case 1:
-                                            KeyName.Content = "CTRL";
-                                            ButtonPath = "pack://application:,,,/Resources/Share/11-1.png";
-                                            break;
-                                        case 2:
-                                            KeyName.Content = "SHIFT";
-                                            ButtonPath = "pack://application:,,,/Resources/Share/12-1.png";
-                                            break;
-                                        case 4:
-                                            KeyName.Content = "ALT";
-                                            ButtonPath = "pack://application:,,,/Resources/Share/53-1.png";
-                                            break;
-                                        case 8:
-                                            KeyName.Content = "WINDOWS";
-                                            ButtonPath = "pack://application:,,,/Resources/Share/147-1.png";
-                                            break;
+                                        type = 1;
                                     }
-                                    break;
-
-                                case 4: KeyName.Content = "A"; ButtonPath = "pack://application:,,,/Resources/Share/25-1.png"; break;
-                                case 5: KeyName.Content = "B"; ButtonPath = "pack://application:,,,/Resources/Share/26-1.png"; break;
-                                case 6: KeyName.Content = "C"; ButtonPath = "pack://application:,,,/Resources/Share/27-1.png"; break;
-                                case 7: KeyName.Content = "D"; ButtonPath = "pack://application:,,,/Resources/Share/28-1.png"; break;
-                                case 8: KeyName.Content = "E"; ButtonPath = "pack://application:,,,/Resources/Share/29-1.png"; break;
-                                case 9: KeyName.Content = "F"; ButtonPath = "pack://application:,,,/Resources/Share/30-1.png"; break;
-                                case 10: KeyName.Content = "G"; ButtonPath = "pack://application:,,,/Resources/Share/31-1.png"; break;
-                                case 11: KeyName.Content = "H"; ButtonPath = "pack://application:,,,/Resources/Share/32-1.png"; break;
-                                case 12: KeyName.Content = "I"; ButtonPath = "pack://application:,,,/Resources/Share/33-1.png"; break;
-                                case 13: KeyName.Content = "J"; ButtonPath = "pack://application:,,,/Resources/Share/34-1.png"; break;
-                                case 14: KeyName.Content = "K"; ButtonPath = "pack://application:,,,/Resources/Share/35-1.png"; break;
-                                case 15: KeyName.Content = "L"; ButtonPath = "pack://application:,,,/Resources/Share/36-1.png"; break;
-                                case 16: KeyName.Content = "M"; ButtonPath = "pack://application:,,,/Resources/Share/37-1.png"; break;
-                                case 17: KeyName.Content = "N"; ButtonPath = "pack://application:,,,/Resources/Share/38-1.png"; break;
-                                case 18: KeyName.Content = "O"; ButtonPath = "pack://application:,,,/Resources/Share/39-1.png"; break;
-                                case 19: KeyName.Content = "P"; ButtonPath = "pack://application:,,,/Resources/Share/40-1.png"; break;
-                                case 20: KeyName.Content = "Q"; ButtonPath = "pack://application:,,,/Resources/Share/41-1.png"; break;
-                                case 21: KeyName.Content = "R"; ButtonPath = "pack://application:,,,/Resources/Share/42-1.png"; break;
-                                case 22: KeyName.Content = "S"; ButtonPath = "pack://application:,,,/Resources/Share/43-1.png"; break;
-                                case 23: KeyName.Content = "T"; ButtonPath = "pack://application:,,,/Resources/Share/44-1.png"; break;
-                                case 24: KeyName.Content = "U"; ButtonPath = "pack://application:,,,/Resources/Share/45-1.png"; break;
-                                case 25: KeyName.Content = "V"; ButtonPath = "pack://application:,,,/Resources/Share/46-1.png"; break;
-                                case 26: KeyName.Content = "W"; ButtonPath = "pack://application:,,,/Resources/Share/47-1.png"; break;
-                                case 27: KeyName.Content = "X"; ButtonPath = "pack://application:,,,/Resources/Share/48-1.png"; break;
-                                case 28: KeyName.Content = "Y"; ButtonPath = "pack://application:,,,/Resources/Share/49-1.png"; break;
-                                case 29: KeyName.Content = "Z"; ButtonPath = "pack://application:,,,/Resources/Share/50-1.png"; break;
-
-                                case 30: KeyName.Content = "1"; ButtonPath = "pack://application:,,,/Resources/Share/16-1.png"; break;
-                                case 31: KeyName.Content = "2"; ButtonPath = "pack://application:,,,/Resources/Share/17-1.png"; break;
-                                case 32: KeyName.Content = "3"; ButtonPath = "pack://application:,,,/Resources/Share/18-1.png"; break;
-                                case 33: KeyName.Content = "4"; ButtonPath = "pack://application:,,,/Resources/Share/19-1.png"; break;
-                                case 34: KeyName.Content = "5"; ButtonPath = "pack://application:,,,/Resources/Share/20-1.png"; break;
-                                case 35: KeyName.Content = "6"; ButtonPath = "pack://application:,,,/Resources/Share/21-1.png"; break;
-                                case 36: KeyName.Content = "7"; ButtonPath = "pack://application:,,,/Resources/Share/22-1.png"; break;
-                                case 37: KeyName.Content = "8"; ButtonPath = "pack://application:,,,/Resources/Share/23-1.png"; break;
-                                case 38: KeyName.Content = "9"; ButtonPath = "pack://application:,,,/Resources/Share/24-1.png"; break;
-                                case 39: KeyName.Content = "0"; ButtonPath = "pack://application:,,,/Resources/Share/15-1.png"; break;
-                                case 40: KeyName.Content = "ENTER"; ButtonPath = "pack://application:,,,/Resources/Share/70-1.png"; break;
-                                case 41: KeyName.Content = "ESC"; ButtonPath = "pack://application:,,,/Resources/Share/56-1.png"; break;
-                                case 42: KeyName.Content = "BACKSPACE"; ButtonPath = "pack://application:,,,/Resources/Share/71-1.png"; break;
-                                case 43: KeyName.Content = "TAB"; ButtonPath = "pack://application:,,,/Resources/Share/52-1.png"; break;
-                                case 44: KeyName.Content = "SPACE"; ButtonPath = "pack://application:,,,/Resources/Share/51-1.png"; break;
-                                case 45: KeyName.Content = "MINUS"; ButtonPath = "pack://application:,,,/Resources/Share/67-1.png"; break;
-                                case 46: KeyName.Content = "EQUAL"; ButtonPath = "pack://application:,,,/Resources/Share/69-1.png"; break;
-                                case 47: KeyName.Content = "LEFTBRACE"; ButtonPath = "pack://application:,,,/Resources/Share/59-1.png"; break;
-                                case 48: KeyName.Content = "RIGHTBRACE"; ButtonPath = "pack://application:,,,/Resources/Share/58-1.png"; break;
-                                case 49: KeyName.Content = "BACKSLASH"; ButtonPath = "pack://application:,,,/Resources/Share/61-1.png"; break;
-                                case 50: KeyName.Content = "HASHILDE"; ButtonPath = "pack://application:,,,/Resources/Share/63-1.png"; break;
-                                case 51: KeyName.Content = "SEMICOLON"; ButtonPath = "pack://application:,,,/Resources/Share/62-1.png"; break;
-                                case 52: KeyName.Content = "APOSTROPHE"; ButtonPath = "pack://application:,,,/Resources/Share/50-1.png"; break;
-                                case 53: KeyName.Content = "GRAVE"; ButtonPath = "pack://application:,,,/Resources/Share/50-1.png"; break;
-                                case 54: KeyName.Content = "COMMA"; ButtonPath = "pack://application:,,,/Resources/Share/65-1.png"; break;
-                                case 55: KeyName.Content = "DOT"; ButtonPath = "pack://application:,,,/Resources/Share/64-1.png"; break;
-                                case 56: KeyName.Content = "SLASH"; ButtonPath = "pack://application:,,,/Resources/Share/60-1.png"; break;
-                                case 57: KeyName.Content = "CAPLOCK"; ButtonPath = "pack://application:,,,/Resources/Share/50-1.png"; break;
-
-                                case 58: KeyName.Content = "F1"; ButtonPath = "pack://application:,,,/Resources/Share/1-1.png"; break;
-                                case 59: KeyName.Content = "F2"; ButtonPath = "pack://application:,,,/Resources/Share/2-1.png"; break;
-                                case 60: KeyName.Content = "F3"; ButtonPath = "pack://application:,,,/Resources/Share/3-1.png"; break;
-                                case 61: KeyName.Content = "F4"; ButtonPath = "pack://application:,,,/Resources/Share/4-1.png"; break;
-                                case 62: KeyName.Content = "F5"; ButtonPath = "pack://application:,,,/Resources/Share/5-1.png"; break;
-                                case 63: KeyName.Content = "F6"; ButtonPath = "pack://application:,,,/Resources/Share/6-1.png"; break;
-                                case 64: KeyName.Content = "F7"; ButtonPath = "pack://application:,,,/Resources/Share/7-1.png"; break;
-                                case 65: KeyName.Content = "F8"; ButtonPath = "pack://application:,,,/Resources/Share/8-1.png"; break;
-                                case 66: KeyName.Content = "F9"; ButtonPath = "pack://application:,,,/Resources/Share/9-1.png"; break;
-                                case 67: KeyName.Content = "F10"; ButtonPath = "pack://application:,,,/Resources/Share/10-1.png"; break;
-                                case 68: KeyName.Content = "F11"; ButtonPath = "pack://application:,,,/Resources/Share/13-1.png"; break;
-                                case 69: KeyName.Content = "F12"; ButtonPath = "pack://application:,,,/Resources/Share/14-1.png"; break;
-                                case 70: KeyName.Content = "SYSRQ"; ButtonPath = "pack://application:,,,/Resources/Share/97-1.png"; break;
-                                case 71: KeyName.Content = "SCROLLLOCK"; ButtonPath = "pack://application:,,,/Resources/Share/14-1.png"; break;
-                                case 72: KeyName.Content = "PAUSE"; ButtonPath = "pack://application:,,,/Resources/Share/78-1.png"; break;
-                                case 73: KeyName.Content = "INSERT"; ButtonPath = "pack://application:,,,/Resources/Share/76-1.png"; break;
-                                case 74: KeyName.Content = "HOME"; ButtonPath = "pack://application:,,,/Resources/Share/83-1.png"; break;
-                                case 75: KeyName.Content = "PAGE UP"; ButtonPath = "pack://application:,,,/Resources/Share/72-1.png"; break;
-                                case 76: KeyName.Content = "DELETE"; ButtonPath = "pack://application:,,,/Resources/Share/77-1.png"; break;
-                                case 77: KeyName.Content = "END"; ButtonPath = "pack://application:,,,/Resources/Share/57-1.png"; break;
-                                case 78: KeyName.Content = "PAGE DOWN"; ButtonPath = "pack://application:,,,/Resources/Share/74-1.png"; break;
-                                case 79: KeyName.Content = "RIGHT"; ButtonPath = "pack://application:,,,/Resources/Share/73-1.png"; break;
-                                case 80: KeyName.Content = "LEFT"; ButtonPath = "pack://application:,,,/Resources/Share/75-1.png"; break;
-                                case 81: KeyName.Content = "DOWN"; ButtonPath = "pack://application:,,,/Resources/Share/74-1.png"; break;
-                                case 82: KeyName.Content = "UP"; ButtonPath = "pack://application:,,,/Resources/Share/72-1.png"; break;
-                                case 83: KeyName.Content = "NUMLOCK"; ButtonPath = "pack://application:,,,/Resources/Share/14-1.png"; break;
-                                case 84: KeyName.Content = "KPSLASH"; ButtonPath = "pack://application:,,,/Resources/Share/14-1.png"; break;
-                                case 85: KeyName.Content = "KPSTERISK"; ButtonPath = "pack://application:,,,/Resources/Share/14-1.png"; break;
-                                case 86: KeyName.Content = "KPMINUS"; ButtonPath = "pack://application:,,,/Resources/Share/14-1.png"; break;
-                                case 87: KeyName.Content = "KPPLUS"; ButtonPath = "pack://application:,,,/Resources/Share/14-1.png"; break;
-                                case 88: KeyName.Content = "KPENTER"; ButtonPath = "pack://application:,,,/Resources/Share/14-1.png"; break;
-                                case 89: KeyName.Content = "KP1"; ButtonPath = "pack://application:,,,/Resources/Share/14-1.png"; break;
-                                case 90: KeyName.Content = "KP2"; ButtonPath = "pack://application:,,,/Resources/Share/14-1.png"; break;
-                                case 91: KeyName.Content = "KP3"; ButtonPath = "pack://application:,,,/Resources/Share/14-1.png"; break;
-                                case 92: KeyName.Content = "KP4"; ButtonPath = "pack://application:,,,/Resources/Share/14-1.png"; break;
-                                case 93: KeyName.Content = "KP5"; ButtonPath = "pack://application:,,,/Resources/Share/14-1.png"; break;
-                                case 94: KeyName.Content = "KP6"; ButtonPath = "pack://application:,,,/Resources/Share/14-1.png"; break;
-                                case 95: KeyName.Content = "KP7"; ButtonPath = "pack://application:,,,/Resources/Share/14-1.png"; break;
-                                case 96: KeyName.Content = "KP8"; ButtonPath = "pack://application:,,,/Resources/Share/14-1.png"; break;
-                                case 97: KeyName.Content = "KP9"; ButtonPath = "pack://application:,,,/Resources/Share/14-1.png"; break;
-                                case 98: KeyName.Content = "KP0"; ButtonPath = "pack://application:,,,/Resources/Share/14-1.png"; break;
-                                case 99: KeyName.Content = "KPDOT"; ButtonPath = "pack://application:,,,/Resources/Share/14-1.png"; break;
-                                case 101: KeyName.Content = "APPLICATION"; ButtonPath = "pack://application:,,,/Resources/Share/79-1.png"; break;
-
-                            }
-                            break;
-
-                        case 9:
-                            // Data[3] selects the device function. Only 4 and 12, each with
-                            // Data[4] equal to 48, set a label, and neither sets an image, so the
-                            // border is cleared below.
-                            switch (Data[3])
-                            {
-                                case 5:
-                                    break;
-                                case 6:
-                                    break;
-                                case 4:
-                                    if (Data[4] == 48)
+                                    else if (KeyData.Action == "Key down")
                                     {
-                                        KeyName.Content = "D.P.I CYCLE";
-                                        // The list index follows the button ID, with ID 8 shown at
-                                        // index 7. ID 0 leaves the current selection as it is.
-                                        switch (ButtonID)
+                                        type = 0;
+                                    }
+                                    // Mouse buttons are recorded only over mouse_CUS, while
+                                    // keyboard keys are also taken over CUS_Grid. Scroll events
+                                    // are never recorded.
+                                    if (KeyData.Button == "Left Click")
+                                    {
+                                        if (!mouse_CUS.IsMouseOver)
                                         {
-                                            case 0:
-                                                break;
-                                            case 1:
-                                                DPICYCLE_C.SelectedIndex = 1;
-                                                break;
-                                            case 2:
-                                                DPICYCLE_C.SelectedIndex = 2;
-                                                break;
-                                            case 3:
-                                                DPICYCLE_C.SelectedIndex = 3;
-                                                break;
-                                            case 4:
-                                                DPICYCLE_C.SelectedIndex = 4;
-                                                break;
-                                            case 5:
-                                                DPICYCLE_C.SelectedIndex = 5;
-                                                break;
-                                            case 6:
-                                                DPICYCLE_C.SelectedIndex = 6;
-                                                break;
-                                            case 8:
-                                                DPICYCLE_C.SelectedIndex = 7;
-                                                break;
-                                            default:
-                                                // Passing through -1 makes the change to 0 raise
-                                                // SelectionChanged even when index 0 is already
-                                                // selected.
-                                                DPICYCLE_C.SelectedIndex = -1;
-                                                DPICYCLE_C.SelectedIndex = 0;
-                                                break;
+                                            return IntPtr.Zero;
+                                        }
+                                        MorK = true;
+                                        Data = "L";
+                                    }
+                                    else if (KeyData.Button == "Right Click")
+                                    {
+                                        if (!mouse_CUS.IsMouseOver)
+                                        {
+                                            return IntPtr.Zero;
+                                        }
+                                        MorK = true;
+                                        Data = "R";
+                                    }
+                                    else if (KeyData.Button == "Scroll Click")
+                                    {
+                                        if (!mouse_CUS.IsMouseOver)
+                                        {
+                                            return IntPtr.Zero;
+                                        }
+                                        MorK = true;
+                                        Data = "M";
+                                    }
+                                    else if (KeyData.Button == "Forward")
+                                    {
+                                        if (!mouse_CUS.IsMouseOver)
+                                        {
+                                            return IntPtr.Zero;
+                                        }
+                                        MorK = true;
+                                        Data = "5";
+                                    }
+                                    else if (KeyData.Button == "Backward")
+                                    {
+                                        if (!mouse_CUS.IsMouseOver)
+                                        {
+                                            return IntPtr.Zero;
+                                        }
+                                        MorK = true;
+                                        Data = "4";
+                                    }
+                                    else if (KeyData.Button == "Scroll Up")
+                                    {
+                                        return IntPtr.Zero;
+                                    }
+                                    else if (KeyData.Button == "Scroll Down")
+                                    {
+                                        return IntPtr.Zero;
+                                    }
+                                    else
+                                    {
+                                        MorK = false;
+                                        Data = KeyData.Button;
+                                    }
+
+                                    // The macro is stored as "Button,Action,Kcode,VisualKcode".
+                                    // ListCUS_KEYICON splits it back on commas, and its fourth
+                                    // field chooses the keyboard or mouse icon.
+                                    String Macro = KeyData.Button + "," + KeyData.Action + "," + KeyData.Kcode + "," + KeyData.VisualKcode;
+
+                                    // With record time on, a delay tile tagged "Delay,<n>ms" is
+                                    // placed just before the key tile it precedes.
+                                    if (Recordtime.IsChecked.Value)
+                                    {
+                                        if (KeyData.Delay != null)
+                                        {
+                                            CUS_PANEL.Children.Add(CreateCUS_KEYICON(KeyData.Delay, 2, MorK, "Delay," + KeyData.Delay + "ms"));
                                         }
                                     }
-
-                                    break;
-                                case 12:
-                                    if (Data[4] == 48) { KeyName.Content = "PRECISION AIM"; }
-                                    break;
+                                    CUS_PANEL.Children.Add(CreateCUS_KEYICON(Data, type, MorK, Macro));
+                                    CUS_SCROLL.ScrollToRightEnd();
+                                }
+                                catch (Exception)
+                                {
+                                }
                             }
-                            break;
+                        }
+                        return IntPtr.Zero;
                     }
-                    break;
-                case 36: KeyName.Content = "COPY"; ButtonPath = "pack://application:,,,/Resources/Share/139-1.png"; break;
-                case 40: KeyName.Content = "PASTE"; ButtonPath = "pack://application:,,,/Resources/Share/135-1.png"; break;
-                case 43: KeyName.Content = "SAVE"; ButtonPath = "pack://application:,,,/Resources/Share/140-1.png"; break;
-                case 37: KeyName.Content = "CUT"; ButtonPath = "pack://application:,,,/Resources/Share/134-1.png"; break;
-                case 253: KeyName.Content = "RUN"; ButtonPath = "pack://application:,,,/Resources/Share/116-1.png"; break;
-                case 28: KeyName.Content = "Volume +"; ButtonPath = "pack://application:,,,/Resources/Share/107-1.png"; break;
-                case 29: KeyName.Content = "Volume -"; ButtonPath = "pack://application:,,,/Resources/Share/108-1.png"; break;
-                case 25: KeyName.Content = "PLAY/PAUSE"; ButtonPath = "pack://application:,,,/Resources/Share/106-1.png"; break;
-                case 24: KeyName.Content = "Next Track"; ButtonPath = "pack://application:,,,/Resources/Share/105-1.png"; break;
-                case 23: KeyName.Content = "Previous Track"; ButtonPath = "pack://application:,,,/Resources/Share/104-1.png"; break;
-                case 26: KeyName.Content = "STOP"; ButtonPath = "pack://application:,,,/Resources/Share/78-1.png"; break;
-                case 250: KeyName.Content = "Win10 - Launch App1"; ButtonPath = "pack://application:,,,/Resources/Share/87-1.png"; break;
-                case 249: KeyName.Content = "Win10 - Launch App2"; ButtonPath = "pack://application:,,,/Resources/Share/88-1.png"; break;
-                case 248: KeyName.Content = "Win10 - Launch App3"; ButtonPath = "pack://application:,,,/Resources/Share/89-1.png"; break;
-                case 247: KeyName.Content = "Win10 - Launch App4"; ButtonPath = "pack://application:,,,/Resources/Share/90-1.png"; break;
-                // Code 254 is a macro. Its name comes from the registry value
-                // "Profile{n}Button{Tag}MacroName", so Key.Tag must be set.
-                case 254:
-                    KeyName.Content = GetRegSetting("Profile"
-                       + Define.Profile + "Button"
-                       + Key.Tag.ToString() + "MacroName");
-                    // The macro file is the name plus ".M" under Define.MYCUSTOM. Its
-                    // second-to-last line holds the image path, so the file needs at least two
-                    // lines. If the file is missing, the path stays empty and only the name is
-                    // shown.
-                    if (File.Exists(Define.MYCUSTOM + (KeyName.Content.ToString()) + ".M"))
-                    {
-                        string[] Row = File.ReadAllLines(Define.MYCUSTOM + (KeyName.Content.ToString()) + ".M");
-                        ButtonPath = Row[Row.Length - 2];
-                    }
-                    break;
-                // These codes have no image, so the empty path clears the border below.
-                case 18:
-                case 19:
-                case 20:
-                case 21:
-                case 22:
-                case 27:
-                case 31:
-                case 32:
-                case 33:
-                case 34:
-                case 35:
-                case 38:
-                case 39:
-                case 41:
-                case 42:
-                case 251:
-                case 252:
+                    return IntPtr.Zero;
+
+                // This is the message a second copy sends at startup. It shows this window again
+                // after it has been hidden.
+                case WM_USERCHANGED:
+                    Show();
                     break;
             }
-            // Every code not matched above also reaches this point with an empty path.
-            if (ButtonPath == "")
+            return IntPtr.Zero;
+        }
+
+        //===================================================
+        //Initalize
+        //===================================================
+        public MainWindow()
+        {
+            //*********************************************
+            //必加 [防止同執行檔程式重複運行]
+            //*********************************************
+            System.Diagnostics.Process currentProcess = System.Diagnostics.Process.GetCurrentProcess();
+            // Processes are matched by name, so a second copy of the same executable finds the
+            // first one. The running copy is asked to show itself through the handle it saved in
+            // Window_Loaded, and this copy exits before any UI is built.
+            System.Diagnostics.Process[] processes = System.Diagnostics.Process.GetProcessesByName(currentProcess.ProcessName);
+
+            if (processes.Length > 1)
             {
-                Key.BorderBrush = null;
+                for (int i = 0; i < processes.Length; i++)
+                {
+                    if (processes[i].Id != currentProcess.Id)
+                    {
+                        SendMessage((System.IntPtr)Convert.ToInt32(GetRegSetting("WindowHandle")), MainWindow.WM_USERCHANGED, 0, 0); //喚起先前執行的視窗
+                    }
+                }
+                
+                System.Environment.Exit(System.Environment.ExitCode);//關掉目前執行的程式
+                return;
+            }
+
+
+            InitializeComponent(); //載入UI資源
+                       
+            //*********************************************
+            //CreateDirectory
+            //*********************************************
+            try
+            {
+                // A failure to create a folder is ignored so startup continues. Each folder is
+                // tried on its own, so one failure does not skip the rest.
+                Directory.CreateDirectory(Define.MYFAVORITES);
+            }
+            catch (Exception)
+            {
+            }
+
+            try
+            {
+                Directory.CreateDirectory(Define.MYPROFILES);
+            }
+            catch (Exception)
+            {
+            }
+
+            try
+            {
+                Directory.CreateDirectory(Define.MYCUSTOM);
+            }
+            catch (Exception)
+            {
+            }
+
+            // InitData and InitEvent run after the folders exist and before the control defaults
+            // below.
+            InitData();
+
+            InitEvent();
+
+            DPICYCLE_C.SelectedIndex = 0;
+
+            ProfileList.Visibility = Visibility.Hidden;
+            CUSTOM_RECORD.Visibility = Visibility.Hidden;
+            Macro.initKeyDatax();
+            T_1.IsChecked = true;
+            Main.Opacity = 0;
+        }
+
+        /// <summary>
+        /// This opens the delay editor for the clicked tile. A delay tile is edited directly; for
+        /// any other tile, the delay just before it is edited if there is one. Otherwise
+        /// TimeDelayItemAddress keeps the clicked index and the editor starts at "0". Delay tiles
+        /// are recognised only by "ms" in their content.
+        /// </summary>
+        void MDelayEdit_Click(object sender, MouseButtonEventArgs e)
+        {
+            if (sender is RadioButton)
+            {
+                RadioButton R1 = (RadioButton)sender;
+                for (int Temp = 0; Temp < CUS_PANEL.Children.Count; Temp++)
+                {
+                    Grid G1 = (Grid)CUS_PANEL.Children[Temp];
+                    
+                    for (int Temp2 = 0; Temp2 < G1.Children.Count; Temp2++)
+                    {
+                        if (G1.Children[Temp2] == sender)
+                        {
+                            TimeDelayItemAddress = Temp;
+                            //字串驗證
+                            if (R1.Content.ToString().Contains("ms"))
+                            {
+                                TimeEdit_TextBox.Text = R1.Content.ToString().Replace("\nms", "");
+                                Time_EDIT_G.Visibility = Visibility.Visible;
+                                return;
+                            }
+                            else
+                            {
+                               if (Temp > 0)
+                               {
+                                   G1 = (Grid)CUS_PANEL.Children[Temp - 1];
+                                   for (int Temp3 = 0; Temp3 < G1.Children.Count; Temp3++)
+                                   {
+                                       if (G1.Children[Temp3] is RadioButton)
+                                       {
+                                           RadioButton R2 = (RadioButton)G1.Children[Temp3];
+                                           if (R2.Content.ToString().Contains("ms"))
+                                           {
+                                               Temp--;
+                                               TimeDelayItemAddress = Temp;
+                                               TimeEdit_TextBox.Text = R2.Content.ToString().Replace("\nms", "");
+                                               Time_EDIT_G.Visibility = Visibility.Visible;
+                                               return;
+                                           }
+                                       }
+                                   }
+                               }
+                            }
+                            
+                        }
+                    }
+                }
+                TimeEdit_TextBox.Text = "0";
+                Time_EDIT_G.Visibility = Visibility.Visible;
+            }
+        }
+        
+
+        private void Window_Loaded(object sender, RoutedEventArgs e)
+         {
+            //====================================
+            //語言
+            //====================================
+            Int32 Result = HID.Language.LoadLanguageFile();
+            // 1033 shares the default branch, so any result not listed selects the first entry.
+            switch (Result)
+            {
+                case 1033:          //英文
+                default:
+                    LanguageCom .SelectedIndex = 0;
+                    break;
+
+                case 1031:          //德語
+                    LanguageCom.SelectedIndex = 1;
+                    break;
+
+                case 2060:          //中文
+                    LanguageCom.SelectedIndex = 2;
+                    break;
+
+                case 2052:          //簡體
+                    LanguageCom.SelectedIndex = 3;
+                    break;
+            }
+
+            //*********************************************
+            //必加 [防止同執行檔程式重複運行][記錄運行Handle]
+            //*********************************************
+            IntPtr WindowHandle = new WindowInteropHelper(this).Handle;
+            // The handle only exists once the window is loaded. A second copy reads it back in the
+            // constructor.
+            SetRegSetting("WindowHandle", WindowHandle.ToString());
+
+            //USER CHOOSE
+            DraggableAdorner.operatingLayer(LKEY); //限制可拖放的區塊(讓Layer的Button按住能拖曳)
+
+            SetWinFormControl();
+            // The hook is added before registering for raw input, so WM_INPUT reaches WndProc from
+            // the first message.
+            HwndSource source = HwndSource.FromHwnd(new WindowInteropHelper(this).Handle);
+            source.AddHook(new HwndSourceHook(WndProc));
+            Rawinput.RegHIDRawInput(new WindowInteropHelper(this).Handle);
+            Rawinput.RegMouseKeyboardRawInput(new WindowInteropHelper(this).Handle);
+
+            SHORTCUTS.Visibility = Visibility.Hidden;
+            KEYS.Visibility = Visibility.Hidden;
+            FAVORITES.Visibility = Visibility.Hidden;
+            CUSTOM.Visibility = Visibility.Hidden;
+            PPS_1.IsChecked = true;
+            SHORTCUTS.Visibility = Visibility.Visible;
+
+
+            MainAnime.Start();
+            StartListDevice.Start();
+        }
+
+        void COMMAND_Click(Object sender, RoutedEventArgs e)
+        {
+            // The sender must be a close button placed directly in a tile grid. Only the tile that
+            // holds it is removed.
+            Grid G = (Grid)((Button)(sender)).Parent;
+
+            for (int i = 0; i < CUS_PANEL.Children.Count; i++)
+            {
+                Grid G2 = (Grid)CUS_PANEL.Children[i];
+                if (G== G2)
+                {
+                    CUS_PANEL.Children.Remove(G);
+                }
+            }
+        }
+
+        private void ProfileRename(object sender, MouseButtonEventArgs e)
+        {
+            for (int i = 0; i < ProfileList_W.Children.Count; i++)
+            {
+                // Every child of ProfileList_W must be a TextBox or the cast throws. Only the
+                // focused entry is acted on.
+                TextBox T1 = (TextBox)ProfileList_W.Children[i];
+                if (T1.IsKeyboardFocused)
+                {
+                    T1.IsReadOnly = false;
+                    T1.Select(T1.Text.Length, 0);
+                    break;
+                }
+            }
+        }
+
+        private void ProfileDelete(object sender, MouseButtonEventArgs e)
+        {
+            for (int i = 0; i < ProfileList_W.Children.Count; i++)
+            {
+                TextBox T1 = (TextBox)ProfileList_W.Children[i];
+                if (T1.IsKeyboardFocused)
+                {
+                    try
+                    {
+                        // Each of the profile's three files is deleted on its own, so a missing
+                        // file does not stop the others. The list is then rebuilt and its first
+                        // entry focused.
+                        File.Delete(Define.MYPROFILES + T1.Text + ".P");
+                    }
+                    catch (Exception)
+                    {
+                    }
+
+                    try
+                    {
+                        File.Delete(Define.MYPROFILES + T1.Text + ".B");
+                    }
+                    catch (Exception)
+                    {
+                    }
+
+                    try
+                    {
+                        File.Delete(Define.MYPROFILES + T1.Text + ".L");
+                    }
+                    catch (Exception)
+                    {
+                    }
+
+                    ListingProfiles(null);
+                    if (ProfileList_W.Children.Count > 0)
+                    {
+                        T1 = (TextBox)ProfileList_W.Children[0];
+                        T1.Focus();
+                    }
+                    break;
+                }
+            }
+
+        }
+
+        private void ProfileLink(object sender, MouseButtonEventArgs e)
+        {
+            String[] LLFile = Functions.SelectLinkFile(true);
+            // An empty first entry means no program was chosen.
+            if (LLFile[0] == "")
+            {
+                return;
+            }
+
+            for (int i = 0; i < ProfileList_W.Children.Count; i++)
+            {
+                TextBox T1 = (TextBox)ProfileList_W.Children[i];
+                if (T1.IsKeyboardFocused)
+                {
+                    File.WriteAllLines(Define.MYPROFILES + T1.Text + ".L", LLFile);
+                    // The link is written for every device slot whose name matches, so a profile
+                    // name used in two slots updates both.
+                    if (Profile0.Content.ToString() == T1.Text)
+                    {
+                        ZalviriaCommand.writeLinkProgramRegister(0, LLFile, Define.Product, Define.Company);
+                    }
+
+                    if (Profile1.Content.ToString() == T1.Text)
+                    {
+                        ZalviriaCommand.writeLinkProgramRegister(1, LLFile, Define.Product, Define.Company);
+                    }
+
+                    if (Profile2.Content.ToString() == T1.Text)
+                    {
+                        ZalviriaCommand.writeLinkProgramRegister(2, LLFile, Define.Product, Define.Company );
+                    }
+
+                    if (Profile3.Content.ToString() == T1.Text)
+                    {
+                        ZalviriaCommand.writeLinkProgramRegister(3, LLFile, Define.Product, Define.Company);
+                    }
+                    break;
+                }
+            }
+        }
+
+        private void LinkProgram_Tick(System.Object sender, EventArgs e)
+        {
+            LinkFunction();
+        }   
+        //===================================================
+        //Main Animation
+        //===================================================
+        private void MainAnime_Tick(System.Object sender, EventArgs e)
+        {
+            // AnimeCount rises in whole steps from 0, so the equality test meets 75 exactly. At
+            // tick 30 the opacity is 30 / 75 = 0.4.
+            AnimeCount++;
+            AnimeArea.Opacity = AnimeCount / AnimeMaxCount;
+            if (AnimeCount == AnimeMaxCount)
+            {
+                AnimeCount = 0;
+                MainAnime.Stop();
+            }
+        }
+
+        //===================================================
+        //Light Anime
+        //===================================================
+        private void LightAnime_Tick(System.Object sender, EventArgs e)
+        {
+            // LightCount sweeps from 0 up to 31 and back down (see the end of this method). That
+            // keeps 2 * LightCount * LED_BRIGHT within a byte for LED_BRIGHT up to 4: 2 * 31 * 4 =
+            // 248.
+            switch(ProfileData[Define.Profile][Define.LOGOLED]){
+                case 1:
+                    // 255 / 4 is integer division, giving 63, so a brightness of 4 gives 252.
+                    LightColor.Color = Color.FromRgb((byte)( 255 / 4 * ProfileData[Define.Profile][Define.LED_BRIGHT]), 0, 0);
+                    break;
+
+                case 2:
+                    LightColor.Color = Color.FromRgb((byte)(2 * LightCount * ProfileData[Define.Profile][Define.LED_BRIGHT]), 0, 0);
+                    break;
+
+                case 3:
+                    if (Mouse.LeftButton == MouseButtonState.Pressed || Mouse.RightButton == MouseButtonState.Pressed
+                        || Mouse.MiddleButton == MouseButtonState.Pressed || Mouse.XButton1 == MouseButtonState.Pressed
+                        || Mouse.XButton2 == MouseButtonState.Pressed
+                        )
+                    {
+                        // While any button is held, the count is pinned at 30 and each step takes
+                        // 12 * (SpeedBar.Value + 1) ms; SpeedBar at 2 gives 36 ms. On release, the
+                        // count climbs to 31 and then fades to 0.
+                        LightAnime.Interval = new TimeSpan(0, 0, 0, 0, (int)(12 * (SpeedBar.Value + 1)));
+                        LightCount = 30;
+                        LightColor.Color = Color.FromRgb((byte)(2 * LightCount * ProfileData[Define.Profile][Define.LED_BRIGHT]), 0, 0);
+                    }
+                    else
+                    {
+                        if (LightCount != 0)
+                        {
+                            LightColor.Color = Color.FromRgb((byte)(2 * LightCount * ProfileData[Define.Profile][Define.LED_BRIGHT]), 0, 0);
+                        }
+                        else if (LightCount == 0)
+                        {
+                            // Returning here skips the count update, so LightCount stays 0. The
+                            // area stays black and is rechecked every millisecond until a button
+                            // is pressed again.
+                            LightAnime.Interval = new TimeSpan(0, 0, 0, 0, 1);
+                            LightColor.Color = Color.FromRgb(0, 0, 0);
+                            LightArea.Background = LightColor;
+                            return;
+                        }
+                    }
+
+                    break;
+
+                case 4:
+
+                    // The area is lit for counts 16..31 and dark for 0..15, which gives one on/off
+                    // blink per sweep.
+                    if (LightCount > 15)
+                    {
+                        LightColor.Color = Color.FromRgb(255, 0, 0);
+                    }
+                    else
+                    {
+                        LightColor.Color = Color.FromRgb(0, 0, 0);
+                    }
+                    break;
+            }
+
+            LightArea.Background = LightColor;
+
+            // The direction flips above 30 when going up and at 0 when going down.
+            if (LightCount > 30)
+            {
+                LightRes = true;
+            }
+            if (LightCount == 0)
+            {
+                LightRes = false;
+            }
+            if (LightRes)
+            {
+                LightCount -= 1;
+            }
+            else
+            {
+                LightCount += 1;
+            }
+        }
+
+        //===================================================
+        //Timer
+        //===================================================
+        void StartListDevice_Tick(System.Object sender, EventArgs e)
+        {
+            // The timer is stopped on entry, so each start gives exactly one pass. WM_DEVICECHANGE
+            // in WndProc or the update branch below starts it again, and later passes wait 3
+            // seconds.
+            StartListDevice.Stop();
+            StartListDevice.Interval = new TimeSpan(0,0,0,3,0);
+            ListDevice = HIDFunction.ListForHidDevice();
+
+            // An unchanged, nonzero device count skips the reread. A count of zero runs the
+            // no-device branch again on every pass.
+            if (Count == ListDevice[0].Count && ListDevice[0].Count != 0)//不做重複判斷
+            {
                 return;
             }
             else
             {
-                // isBackground decides whether the image fills the label's background or its
-                // border brush.
-                if (isBackground==false)
-                    LabelSet.BorderBrush(Key, new Uri(ButtonPath)); 
-                else
-                    LabelSet.BackGround(Key, new Uri(ButtonPath));
+                Count = ListDevice[0].Count;
             }
-        }
 
-        /// <summary>
-        /// Splits Key + MAKE_BREAK into two bytes. For example, 0x104 + 0x80 = 0x184 gives a low
-        /// byte of 0x84 and a high byte of 0x01. Sums of 65536 or more lose bits, since the high
-        /// part is cast to a byte.
-        /// </summary>
-        private void GetButtonFWData(int Key, int MAKE_BREAK, ref byte Data_low, ref byte Data_High)
-        {
-            Data_low = (byte)((Key + MAKE_BREAK) % 256);
-            Data_High = (byte)((Key + MAKE_BREAK) / 256);
-        }
-
-        /// <summary>
-        /// WPF raises these events for changes made in code as well as by the user. Once this has
-        /// run, setting control values, as InitProfileChange does, also runs the handlers.
-        /// </summary>
-        private void InitEvent()
-        {
-            // The four sliders below all share Slider_ValueChanged.
-            LEDEFFECT.SelectionChanged += new SelectionChangedEventHandler(LEDEFFECT_SelectionChanged);
-            Profile_child.SelectionChanged += new SelectionChangedEventHandler(Profile_child_SelectionChanged);
-            BrightBar.ValueChanged += new RoutedPropertyChangedEventHandler<double>(Slider_ValueChanged);
-            SpeedBar.ValueChanged += new RoutedPropertyChangedEventHandler<double>(Slider_ValueChanged);
-            DPIBar.ValueChanged += new RoutedPropertyChangedEventHandler<double>(Slider_ValueChanged);
-            PollingBar.ValueChanged += new RoutedPropertyChangedEventHandler<double>(Slider_ValueChanged);
-            DPICYCLE_C.SelectionChanged += new SelectionChangedEventHandler(DPICYCLE_C_SelectionChanged);
-
-            //Effect color
-            PULSE_R.TextChanged += new TextChangedEventHandler(PULSE_R_TextChanged);
-            PULSE_G.TextChanged += new TextChangedEventHandler(PULSE_G_TextChanged);
-            PULSE_B.TextChanged += new TextChangedEventHandler(PULSE_B_TextChanged);
-            PULSE_RGB.TextChanged += new TextChangedEventHandler(PULSE_RGB_TextChanged);
-        }
-
-        /// <summary>
-        /// Stops LinkProgram first, then gives all four profiles new zero-filled current and old
-        /// buffers of Define.ProfileLength bytes each.
-        /// </summary>
-        private void InitData()
-        {
-            LinkProgram.Stop();
-            ProfileData[0] = new byte[Define.ProfileLength];
-            ProfileData[1] = new byte[Define.ProfileLength];
-            ProfileData[2] = new byte[Define.ProfileLength];
-            ProfileData[3] = new byte[Define.ProfileLength];
-            ProfileOLDData[0] = new byte[Define.ProfileLength];
-            ProfileOLDData[1] = new byte[Define.ProfileLength];
-            ProfileOLDData[2] = new byte[Define.ProfileLength];
-            ProfileOLDData[3] = new byte[Define.ProfileLength];
-        }
-
-        /// <summary>
-        /// Fills the controls from the bytes of profile Define.Profile in ProfileData, which must
-        /// already be loaded before this call.
-        /// </summary>
-        private void InitProfileChange()
-        {
-            Profile0.Content = GetRegSetting("Profile0Name");
-            Profile1.Content = GetRegSetting("Profile1Name");
-            Profile2.Content = GetRegSetting("Profile2Name");
-            Profile3.Content = GetRegSetting("Profile3Name");
-
-            // Bytes 20 to 22 are red, green and blue. For example, 255, 128 and 0 give "FF8000".
-            PULSE_RGB.Text = String.Format("{0:X2}", ProfileData[Define.Profile][20])
-                           + String.Format("{0:X2}", ProfileData[Define.Profile][21])
-                           + String.Format("{0:X2}", ProfileData[Define.Profile][22]);
-            PULSE_ColorControl.Red = ProfileData[Define.Profile][20];
-            PULSE_ColorControl.Green = ProfileData[Define.Profile][21];
-            PULSE_ColorControl.Blue = ProfileData[Define.Profile][22];
-            // Effects are stored starting from 1. A stored 0 gives index -1, which clears the
-            // selection.
-            LEDEFFECT.SelectedIndex = ProfileData[Define.Profile][2] - 1;
-            SpeedBar.Value = ProfileData[Define.Profile][(Define.LED_SPEED)];
-            BrightBar.Value = ProfileData[Define.Profile][(Define.LED_BRIGHT)];
-
-            switch (Define.Profile)
+            if (Count == 0)
             {
-                case 0x00: Profile0.IsChecked = true; break;
-                case 0x01: Profile1.IsChecked = true; break;
-                case 0x02: Profile2.IsChecked = true; break;
-                case 0x03: Profile3.IsChecked = true; break;
-            }
+                //NO DEVICE
+                //*********************************************
+                InitData();
+                MainAnime.Stop();
+                AnimeArea.Opacity = 0;
+                AnimeCount = 0;
+                Main.Opacity = 100;
+                Anime.Visibility = Visibility.Hidden;
+                NoDevice.Visibility = Visibility.Visible;
 
-            // The DPI level byte, 0 to 3, selects which DPI value feeds the slider and which radio
-            // button is checked. Any other value leaves both unchanged.
-            switch (ProfileData[Define.Profile][(Define.DPILEVEL)])
-            {
-                case 0:
-                    DPI1.IsChecked = true;
-                    DPIBar.Value = Functions.ConvertPMW3325ValueToUI( ProfileData[Define.Profile][(Define.DPI1)]);
-                    break;
-                case 1:
-                    DPI2.IsChecked = true;
-                    DPIBar.Value = Functions.ConvertPMW3325ValueToUI(ProfileData[Define.Profile][(Define.DPI2)]);
-                    break;
-                case 2:
-                    DPI3.IsChecked = true;
-                    DPIBar.Value = Functions.ConvertPMW3325ValueToUI(ProfileData[Define.Profile][(Define.DPI3)]);
-                    break;
-                case 3:
-                    DPI4.IsChecked = true;
-                    DPIBar.Value = Functions.ConvertPMW3325ValueToUI(ProfileData[Define.Profile][(Define.DPI4)]);
-                    break;
+                //*********************************************
             }
-            // Polling bytes 8, 4, 2 and 1 map to slider steps 0 to 3. Any other byte leaves the
-            // slider where it was.
-            switch (ProfileData[Define.Profile][(Define.POLLING)])
-            {
-                case 0x08: PollingBar.Value = 0; break;
-                case 0x04: PollingBar.Value = 1; break;
-                case 0x02: PollingBar.Value = 2; break;
-                case 0x01: PollingBar.Value = 3; break;
+            else
+            { 
+                // Only the first listed device is checked. When either condition holds, the update
+                // program is launched instead of reading profiles, and device polling starts
+                // again.
+                if (Convert.ToInt32(ListDevice[5][0]) < 33 || (Convert.ToInt32(ListDevice[3][0]) == 1578 && Convert.ToInt32(ListDevice[4][0]) == 12971)
+                    )
+                {
+                    Functions.CallUpdateFirmwareEXE();
+                    Thread.Sleep(500);
+                    // Resetting Count makes the next pass treat the device as new even if the
+                    // count has not changed, so it is checked again after the update.
+                    Count = 0;
+                    StartListDevice.Start();
+                    return;
+                }
+                Main.Visibility = Visibility.Visible;
+                Anime.Visibility = Visibility.Visible;
+                NoDevice.Visibility = Visibility.Hidden;
+                // A new worker each time keeps the handlers from being attached more than once to
+                // the same worker.
+                ReadData = null;
+                ReadData = new BackgroundWorker();
+                ReadData.WorkerReportsProgress = true;
+                ReadData.WorkerSupportsCancellation = true;
+                ReadData.DoWork += new DoWorkEventHandler(ReadDataProgress);
+                ReadData.ProgressChanged += new ProgressChangedEventHandler(ReadProgressChanged);
+                ReadData.RunWorkerCompleted += new RunWorkerCompletedEventHandler(ReadProgressComplete);
+                ReadData.RunWorkerAsync();
+                AnimeCount = 0;
+                Main.Opacity = 0;
+                AnimeArea.Opacity = 0;
+                Anime.Visibility = Visibility.Visible;
+                MainAnime.Start();
             }
-            AIM_Slider.Value = ProfileData[Define.Profile][(Define.DPI_SNIPER)];
-            // These two are set the same way for every profile, whatever the profile bytes hold.
-            ANS_OFF.IsChecked = true;
-            mm2.IsChecked = true;
-            // Only these four buttons are refreshed here.
-            GetButtonImage(KEY4, KEY4_N,false);
-            GetButtonImage(LKEY, LKEY_N, false);
-            GetButtonImage(RKEY, RKEY_N, false);
-            GetButtonImage(MKEY, MKEY_N, false);
+            
         }
 
         /// <summary>
-        /// Switches the device to the profile linked to the foreground application. The profile is
-        /// sent only when the foreground process name changes. CurrentApp is updated even when no
-        /// link exists, so staying in one application sends nothing more.
+        /// This runs on the worker thread, so it must not touch UI elements. The outer loop runs
+        /// once with i = 0, reading the button data for j = 0..3.
         /// </summary>
-        private void LinkFunction()
+        private void ReadDataProgress(object sender, DoWorkEventArgs e)
+        {
+            Define.Profile = 0;
+            ZalviriaCommand.ReadProfileData(ListDevice[0][0].ToString(), 0, (UInt16)Define.ProfileLength);
+            for (byte i = 0; i < 1; i++)
+            {
+                for (byte j = 0; j < 4; j++)
+                {
+                    ZalviriaCommand.ReadButtonData(ListDevice[0][0].ToString(), i, j, 51);
+                }
+            }
+        }
+
+        private void ReadProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+        }
+
+        void ReadProgressComplete(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // Lighting and program linking start only here because LightAnime_Tick indexes
+            // ProfileData[Define.Profile], which is filled by the read above.
+            InitProfileChange();
+            Main.Opacity = 1;
+            Anime.Visibility = Visibility.Hidden;
+
+            LightAnime.Interval = new TimeSpan(0, 0, 0, 0, (int)(12 * (SpeedBar.Value + 1)));
+            LightAnime.Start();
+
+            LinkProgram.Start();
+        }
+
+        //===================================================
+        //Mouse Control
+        //===================================================
+        private void Window_MouseLeftButtonDown(Object sender, MouseButtonEventArgs e)
         {
             try
             {
-                System.GC.Collect();
-                uint CurrentAppProcessId;
-                IntPtr hwnd = HID.NativeMethods.GetForegroundWindow();
-                HID.NativeMethods.GetWindowThreadProcessId(hwnd, out CurrentAppProcessId);
-                // Throws ArgumentException if the process has already exited. The catch below
-                // takes any SystemException and ends the call quietly.
-                Process currentp = Process.GetProcessById((int)CurrentAppProcessId);
-                NowApp = currentp.ProcessName;
-                if (currentp != null)
+                // Dragging starts only inside the window bounds. DragMove throws
+                // InvalidOperationException when the left button is no longer down, and that is
+                // ignored.
+                if (WindowMouseXY.X < this.Width && WindowMouseXY.Y < this.Height)
                 {
-                    // A non-empty element 1 marks a linked application. Element 2 holds the
-                    // profile number as text, which must convert to a byte.
-                    string[] GetProfileName = HID.ZalviriaCommand.GetLinkProfileData(NowApp, false, Define.Product, Define.Company);
-                    if (GetProfileName[1] != "" && (CurrentApp != NowApp))
-                    {
-                        Define.Profile = Convert.ToByte(GetProfileName[2]);
-                        // The profile number is written to the first listed device only.
-                        HID.ZalviriaCommand.WriteProfileNum(ListDevice[0][0].ToString(), Define.Profile);
-                        switch (Define.Profile)
-                        {
-                            case 0x00: Profile0.IsChecked = true; break;
-                            case 0x01: Profile1.IsChecked = true; break;
-                            case 0x02: Profile2.IsChecked = true; break;
-                            case 0x03: Profile3.IsChecked = true; break;
-                        }
-                    }
-                    CurrentApp = NowApp;
+                    DragMove();    //窗体拖动
                 }
             }
-            catch (SystemException) { }
+            catch (InvalidOperationException)
+            {
+            }
+        }
+
+        private void Window_MouseMove(Object sender, MouseEventArgs e)
+        {
+            WindowMouseXY = Mouse.GetPosition(this);
+        }
+        private void Window_Closing(Object sender, CancelEventArgs e)
+        {
+            // The tray icon is removed only when the window really closes.
+            NotifyIconObject.CloseNotifyIcon();
+        }
+
+        private void Mini_Click(object sender, RoutedEventArgs e)
+        {
+            this.WindowState = WindowState.Minimized;
+        }
+        private void Close_Click(object sender, RoutedEventArgs e)
+        {
+            // Closing only hides the window. The process keeps running, and a WM_USERCHANGED
+            // message shows the window again.
+            Hide();
         }
     }
 }
