@@ -246,7 +246,7 @@ namespace HID
         /// and Code3 pick between left and right or extended variants of the same key. Any code or
         /// variant not handled here yields a two-element array of nulls.
         /// </summary>
-        internal static string[] RetuenKeyboardHScanCode(int VirtualKeyCode, int Code1, int Code2, int Code3)
+        internal static string[] ReturnKeyboardHScanCode(int VirtualKeyCode, int Code1, int Code2, int Code3)
         {
             switch (VirtualKeyCode)
             {
@@ -698,7 +698,7 @@ namespace HID
             Array.Resize(ref Request, 2053);
             if (HIDDevicePath.ToString().Length > 0)
             {
-                int Respose1 = -1; int Response2 = -1; int A = 0;
+                int Response1 = -1; int Response2 = -1; int A = 0;
                 do
                 {
                     // Each pass sends the version request and reads report 0x0c, with 15 ms before
@@ -729,12 +729,12 @@ namespace HID
                     // agree.
                     if (Response[1] != 0xb0 || Response[2] != 0x55)
                     {
-                        if (Respose1 == -1 && Response2 == -1) { Respose1 = Response[4]; }
-                        if (Respose1 != -1 && Response2 == -1) { Response2 = Response[4]; }
-                        if (Respose1 != -1 && Response2 != -1)
+                        if (Response1 == -1 && Response2 == -1) { Response1 = Response[4]; }
+                        if (Response1 != -1 && Response2 == -1) { Response2 = Response[4]; }
+                        if (Response1 != -1 && Response2 != -1)
                         {
-                            if (Respose1 != Response2)
-                            { Respose1 = -1; Respose1 = -1; A = -1; }
+                            if (Response1 != Response2)
+                            { Response1 = -1; Response1 = -1; A = -1; }
                             else { return Response[4] ; }
                             
                         }

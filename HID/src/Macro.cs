@@ -84,7 +84,7 @@ namespace HID
             else if (type == 1)
             {
                 int flags = Convert.ToInt32(RawData[2][1]);
-                string[] key = Functions.RetuenKeyboardHScanCode(Convert.ToInt32(RawData[2][3]), Convert.ToInt32(RawData[2][0]), flags, Convert.ToInt32(RawData[2][4]));
+                string[] key = Functions.ReturnKeyboardHScanCode(Convert.ToInt32(RawData[2][3]), Convert.ToInt32(RawData[2][0]), flags, Convert.ToInt32(RawData[2][4]));
                 if (key[0] != null)
                 {
                     step.Button = key[0];

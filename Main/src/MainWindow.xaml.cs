@@ -339,7 +339,7 @@ namespace Main
                     break;
                 case Rawinput.WM_INPUT:
                     ArrayList[] RawData = Rawinput.GetRawData(lParam);
-                    DevieID.GetDeviceRawInputPID(RawData);
+                    DeviceID.GetDeviceRawInputPID(RawData);
 
                     // The first call, with a null buffer, only fills GetDev with the size needed.
                     // The second call fills a buffer of that size, which is freed as soon as the
@@ -489,7 +489,7 @@ namespace Main
         }
 
         //===================================================
-        //Initalize
+        //Initialize
         //===================================================
         public MainWindow()
         {

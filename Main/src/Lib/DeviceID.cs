@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace Lib
 {
-    public static class DevieID
+    public static class DeviceID
     {
         private const uint RIDI_DEVICEINFO = 0x2000000B;
 
