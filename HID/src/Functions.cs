@@ -29,20 +29,15 @@ namespace HID
         /// </summary>
         public static string GetBinary(byte Data)
         {
-            string returnstr = "";
-            returnstr = Convert.ToString(Data, 2);
-            int i = 0;
+            string returnstr = Convert.ToString(Data, 2);
             // Convert.ToString drops leading zeros, so pad on the left until there are eight
-            // digits. The counter i is never read.
+            // digits.
             while (8 > returnstr.Length)
             {
                 returnstr = "0" + returnstr;
-                i++;
             }
             return returnstr;
         }
-        private static System.Diagnostics.Stopwatch WatchTime = new System.Diagnostics.Stopwatch();
-        static long WatchTemp = 0;
         private static string ShowPStr = "";
 
         /// <summary>
@@ -61,7 +56,7 @@ namespace HID
             // the buffer, not only at the end.
             for (int i = 0; i < Pstr.Length - 1; i++)
             {
-                if (Convert.ToInt32(Pstr[i]) != (int)0x00)
+                if (Pstr[i] != 0x00)
                 {
                     // Each byte is decoded on its own as BIG5, so any character that needs two
                     // bytes is decoded as two separate single bytes.
@@ -91,7 +86,7 @@ namespace HID
             ShowPStr = string.Empty;
             for (int i = 0; i < Pstr.Length - 1; i++)
             {
-                if (Convert.ToInt32(Pstr[i]) != (int)0x00)
+                if (Pstr[i] != 0x00)
                 {
                     ShowPStr += System.Text.Encoding.GetEncoding("BIG5").GetString(Pstr, i, 1);
                 }
@@ -182,11 +177,9 @@ namespace HID
             string ch = Convert.ToString(Data, 2);
             if (ch.Length < 8)
             {
-                int i = 0;
                 while (ch.Length < 8)
                 {
                     ch = "0" + ch;
-                    i++;
                 }
             }
             return Convert.ToByte(ch.Substring(startadd, length), 2);
@@ -202,11 +195,9 @@ namespace HID
             string ch = Convert.ToString(Data, 2);
             if (ch.Length < 8)
             {
-                int i = 0;
                 while (ch.Length < 8)
                 {
                     ch = "0" + ch;
-                    i++;
                 }
             }
 
@@ -260,15 +251,15 @@ namespace HID
                             // With VK 16, Code1 selects which Shift key is meant (42 or 54), and
                             // Code2 selects the plain or alternate entry. Any other combination
                             // falls through to the empty result.
-                            if (Convert.ToInt16(Code1) == 42)
+                            if (Code1 == 42)
                             {
-                                if (Convert.ToInt16(Code2) == 0) return Language.BE1;
-                                if (Convert.ToInt16(Code2) == 1) return Language.BE11;
+                                if (Code2 == 0) return Language.BE1;
+                                if (Code2 == 1) return Language.BE11;
                             }
-                            if (Convert.ToInt16(Code1) == 54)
+                            if (Code1 == 54)
                             {
-                                if (Convert.ToInt16(Code2) == 0) return Language.BE5;
-                                if (Convert.ToInt16(Code2) == 1) return Language.BE51;
+                                if (Code2 == 0) return Language.BE5;
+                                if (Code2 == 1) return Language.BE51;
                             }
                         }
 
@@ -279,18 +270,18 @@ namespace HID
                         // Code2 values 0 and 1 select the first pair of entries, and 2 and 3
                         // select the second pair. Any other value falls through to the empty
                         // result.
-                        if (Convert.ToInt16(Code2) == 0) return Language.BE0;
-                        if (Convert.ToInt16(Code2) == 1) return Language.BE01;
-                        if (Convert.ToInt16(Code2) == 2) return Language.BE4;
-                        if (Convert.ToInt16(Code2) == 3) return Language.BE41;
+                        if (Code2 == 0) return Language.BE0;
+                        if (Code2 == 1) return Language.BE01;
+                        if (Code2 == 2) return Language.BE4;
+                        if (Code2 == 3) return Language.BE41;
                         break;
                     }
                 case 18:
                     {
-                        if (Convert.ToInt16(Code2) == 0) return Language.BE2;
-                        if (Convert.ToInt16(Code2) == 1) return Language.BE21;
-                        if (Convert.ToInt16(Code2) == 2) return Language.BE6;
-                        if (Convert.ToInt16(Code2) == 3) return Language.BE61;
+                        if (Code2 == 0) return Language.BE2;
+                        if (Code2 == 1) return Language.BE21;
+                        if (Code2 == 2) return Language.BE6;
+                        if (Code2 == 3) return Language.BE61;
                     }
                     break;
                 case 20: return Language.B39;
@@ -389,10 +380,10 @@ namespace HID
                 case 91:
                     {
                         // Code2 values 0 and 1 both map to the same entry.
-                        if (Convert.ToInt16(Code2) == 2) return Language.BE3;
-                        if (Convert.ToInt16(Code2) == 3) return Language.BE31;
-                        if (Convert.ToInt16(Code2) == 0) return Language.BE71;
-                        if (Convert.ToInt16(Code2) == 1) return Language.BE71;
+                        if (Code2 == 2) return Language.BE3;
+                        if (Code2 == 3) return Language.BE31;
+                        if (Code2 == 0) return Language.BE71;
+                        if (Code2 == 1) return Language.BE71;
                         break;
                     }
                 case 93: return Language.B65;
@@ -564,24 +555,24 @@ namespace HID
                                                                    0, 0, 0 },
                                                    HIDDEVICE,
                                                    HIDDEVICE,
-                                                   (int)2053,
+                                                   2053,
                                                    0x0C,
-                                                   (int)0,
-                                                   (uint)2053,
-                                                   (int)25);
+                                                   0,
+                                                   2053,
+                                                   25);
 
                 // In byte 5 of the reply, the high nibble is the profile count and the low nibble
                 // is the current profile. For example, 0x31 gives count 3 and current 1, so the
                 // method returns 1. An index that is not below the count, such as 0x33, returns 0.
                 // Any exception, including a reply that is too short, also returns 0.
-                int I1 = (tempbyte[5] >> 4) & 0x0F;
+                int Count = (tempbyte[5] >> 4) & 0x0F;
 
-                int I2 = tempbyte[5] & 0x0F;
-                if (I2 >= I1)
+                int Current = tempbyte[5] & 0x0F;
+                if (Current >= Count)
                 {
                     return 0;
                 }
-                else return (byte)I2;
+                else return (byte)Current;
             }
             catch { return 0; }
         }
@@ -683,7 +674,7 @@ namespace HID
             // Sends a fixed five-byte report, padded to 2053 bytes, then waits 300 ms before
             // closing.
             return SetFeature(new byte[] {0x0c, 0xc4, 0x00, 
-                                            0x00, 0x00 }, HIDDEVICE, (uint)2053, 300);
+                                            0x00, 0x00 }, HIDDEVICE, 2053, 300);
 
             #endregion
         }
@@ -755,7 +746,7 @@ namespace HID
         {
             // Requests profile ProfileNum, waits 200 ms, then reads report 5. Byte 1 is the check
             // byte, but the request is sent only once, so the caller must check the reply itself.
-            return Functions.HIDSetFeature(new byte[] { 0x0C, 0xC4, 0x0C, ProfileNum, 0x00}, HIDDEVICE, HIDDEVICE, (int)2053, 5, 1, 2053, 200);
+            return Functions.HIDSetFeature(new byte[] { 0x0C, 0xC4, 0x0C, ProfileNum, 0x00}, HIDDEVICE, HIDDEVICE, 2053, 5, 1, 2053, 200);
         }
         #endregion
 
