@@ -40,36 +40,36 @@ namespace Main
         private int CheckLeftButton()
         {
 
-            int num = 0;
+            int leftClicks = 0;
             // Buttons are matched by their displayed caption, so renaming the "Left Click" text
             // breaks this count.
             if (LKEY_N.Content.ToString() == "Left Click")
             {
-                num++;
+                leftClicks++;
             }
             if (RKEY_N.Content.ToString() == "Left Click")
             {
-                num++;
+                leftClicks++;
             }
             if (MKEY_N.Content.ToString() == "Left Click")
             {
-                num++;
+                leftClicks++;
             }
             if (KEY4_N.Content.ToString() == "Left Click")
             {
-                num++;
+                leftClicks++;
             }
 
             // A warning appears when at most one button keeps Left Click. The count is still
             // returned so the caller can decide whether to proceed.
-            if (num <= 1)
+            if (leftClicks <= 1)
             {
                 WarningDialog1Text.Text = HID.Language.LanguageArray[0][128];
                 WarngingDialog.Visibility = Visibility.Visible;
                 Dialog1.Visibility = Visibility.Visible;
                 Dialog2.Visibility = Visibility.Hidden;
             }
-            return num;
+            return leftClicks;
         }
 
         private void SetWinFormControl()
@@ -85,37 +85,37 @@ namespace Main
             LinkProgram.Tick += LinkProgram_Tick;
             Menu.Focusable = false;
             Menu.Width = 100.0;
-            System.Windows.Controls.MenuItem menuItem = new System.Windows.Controls.MenuItem();
-            System.Windows.Controls.MenuItem menuItem2 = new System.Windows.Controls.MenuItem();
-            System.Windows.Controls.MenuItem menuItem3 = new System.Windows.Controls.MenuItem();
-            menuItem.Focusable = false;
-            menuItem2.Focusable = false;
-            menuItem3.Focusable = false;
-            menuItem.Foreground = (System.Windows.Media.Brush)Line000000;
-            menuItem2.Foreground = (System.Windows.Media.Brush)Line000000;
-            menuItem3.Foreground = (System.Windows.Media.Brush)Line000000;
-            menuItem.Width = 100.0;
-            menuItem2.Width = menuItem.Width;
-            menuItem3.Width = menuItem.Width;
-            menuItem.Height = 18.0;
-            menuItem2.Height = menuItem.Height;
-            menuItem3.Height = menuItem.Height;
-            menuItem.Padding = new Thickness(0.0, 0.0, 0.0, 0.0);
-            menuItem2.Padding = new Thickness(0.0, 0.0, 0.0, 0.0);
-            menuItem3.Padding = new Thickness(0.0, 0.0, 0.0, 0.0);
-            menuItem.Header = "Rename";
-            menuItem2.Header = "Delete";
-            menuItem3.Header = "Link Program";
-            menuItem.Style = (System.Windows.Style)FindResource("MenuItem_I");
-            menuItem2.Style = (System.Windows.Style)FindResource("MenuItem_I");
-            menuItem3.Style = (System.Windows.Style)FindResource("MenuItem_I");
-            menuItem.PreviewMouseLeftButtonUp += ProfileRename;
-            menuItem2.PreviewMouseLeftButtonUp += ProfileDelete;
-            menuItem3.PreviewMouseLeftButtonUp += ProfileLink;
+            System.Windows.Controls.MenuItem renameItem = new System.Windows.Controls.MenuItem();
+            System.Windows.Controls.MenuItem deleteItem = new System.Windows.Controls.MenuItem();
+            System.Windows.Controls.MenuItem linkItem = new System.Windows.Controls.MenuItem();
+            renameItem.Focusable = false;
+            deleteItem.Focusable = false;
+            linkItem.Focusable = false;
+            renameItem.Foreground = Line000000;
+            deleteItem.Foreground = Line000000;
+            linkItem.Foreground = Line000000;
+            renameItem.Width = 100.0;
+            deleteItem.Width = renameItem.Width;
+            linkItem.Width = renameItem.Width;
+            renameItem.Height = 18.0;
+            deleteItem.Height = renameItem.Height;
+            linkItem.Height = renameItem.Height;
+            renameItem.Padding = new Thickness(0.0, 0.0, 0.0, 0.0);
+            deleteItem.Padding = new Thickness(0.0, 0.0, 0.0, 0.0);
+            linkItem.Padding = new Thickness(0.0, 0.0, 0.0, 0.0);
+            renameItem.Header = "Rename";
+            deleteItem.Header = "Delete";
+            linkItem.Header = "Link Program";
+            renameItem.Style = (System.Windows.Style)FindResource("MenuItem_I");
+            deleteItem.Style = (System.Windows.Style)FindResource("MenuItem_I");
+            linkItem.Style = (System.Windows.Style)FindResource("MenuItem_I");
+            renameItem.PreviewMouseLeftButtonUp += ProfileRename;
+            deleteItem.PreviewMouseLeftButtonUp += ProfileDelete;
+            linkItem.PreviewMouseLeftButtonUp += ProfileLink;
             // Items appear in the order they are added: Link Program, Rename, Delete.
-            Menu.Items.Add(menuItem3);
-            Menu.Items.Add(menuItem);
-            Menu.Items.Add(menuItem2);
+            Menu.Items.Add(linkItem);
+            Menu.Items.Add(renameItem);
+            Menu.Items.Add(deleteItem);
 
 
 
@@ -146,7 +146,7 @@ namespace Main
                 textBox.Height = 39.0;
                 textBox.IsReadOnly = true;
                 textBox.Padding = new Thickness(32.0, 0.0, 0.0, 0.0);
-                textBox.Foreground = (System.Windows.Media.Brush)Line808080;
+                textBox.Foreground = Line808080;
                 textBox.HorizontalAlignment = System.Windows.HorizontalAlignment.Left;
                 textBox.VerticalAlignment = System.Windows.VerticalAlignment.Center;
                 textBox.HorizontalContentAlignment = System.Windows.HorizontalAlignment.Left;
@@ -183,15 +183,15 @@ namespace Main
                 Grid grid = new Grid();
                 System.Windows.Controls.Button button = new System.Windows.Controls.Button();
                 System.Windows.Controls.Label label = new System.Windows.Controls.Label();
-                // A favourite file holds "Type=Uri". Without an '=' there is no array[1], and the
-                // lookup below throws. The Uri must be absolute for new Uri to accept it.
-                string[] array = System.IO.File.ReadAllText(files[i]).Split(new char[]
+                // A favourite file holds "Type=Uri". Without an '=' there is no favourite[1], and
+                // the lookup below throws. The Uri must be absolute for new Uri to accept it.
+                string[] favourite = System.IO.File.ReadAllText(files[i]).Split(new char[]
                 {
                     '='
                 });
                 // A Macro favourite is shown only while its .M file exists in MYCUSTOM. Otherwise
                 // the favourite file and the matching .png are deleted and no tile is added.
-                if (array[0] == "Macro")
+                if (favourite[0] == "Macro")
                 {
                     if (!System.IO.File.Exists(Define.MYCUSTOM + files[i].Replace(Define.MYFAVORITES, "").Replace(".txt", "") + ".M"))
                     {
@@ -215,14 +215,14 @@ namespace Main
                     else
                     {
                         label.Content = files[i].Replace(Define.MYFAVORITES, "").Replace(".txt", "");
-                        label.Tag = array[0];
+                        label.Tag = favourite[0];
                         label.Width = 58.0;
                         label.Height = 80.0;
                         label.HorizontalContentAlignment = System.Windows.HorizontalAlignment.Center;
                         label.VerticalContentAlignment = System.Windows.VerticalAlignment.Center;
                         label.Padding = new Thickness(2.0, 61.0, 0.0, 0.0);
                         label.Foreground = System.Windows.Media.Brushes.White;
-                        LabelSet.BackGround(label, new Uri(array[1]));
+                        LabelSet.BackGround(label, new Uri(favourite[1]));
                         label.Style = (System.Windows.Style)FindResource("FunctionStyle");
                         label.FontSize = 8.0;
                         label.MouseDown += Label_MouseDown;
@@ -250,14 +250,14 @@ namespace Main
                 else
                 {
                     label.Content = files[i].Replace(Define.MYFAVORITES, "").Replace(".txt", "");
-                    label.Tag = array[0];
+                    label.Tag = favourite[0];
                     label.Width = 58.0;
                     label.Height = 80.0;
                     label.HorizontalContentAlignment = System.Windows.HorizontalAlignment.Center;
                     label.VerticalContentAlignment = System.Windows.VerticalAlignment.Center;
                     label.Padding = new Thickness(2.0, 61.0, 0.0, 0.0);
                     label.Foreground = System.Windows.Media.Brushes.White;
-                    LabelSet.BackGround(label, new Uri(array[1]));
+                    LabelSet.BackGround(label, new Uri(favourite[1]));
                     label.Style = (System.Windows.Style)FindResource("FunctionStyle");
                     label.FontSize = 8.0;
                     label.MouseDown += Label_MouseDown;
@@ -288,11 +288,11 @@ namespace Main
             for (int i = 0; i < files.Length; i++)
             {
                 System.Windows.Controls.Label label = new System.Windows.Controls.Label();
-                string[] array = System.IO.File.ReadAllLines(files[i]);
+                string[] lines = System.IO.File.ReadAllLines(files[i]);
                 // A custom macro file stores its display name on the third-to-last line and its
                 // image Uri on the second-to-last line. Files with fewer than three lines throw
                 // here.
-                label.Content = array[array.Length - 3];
+                label.Content = lines[lines.Length - 3];
                 label.Tag = "Macro";
                 label.Width = 58.0;
                 label.Height = 80.0;
@@ -300,7 +300,7 @@ namespace Main
                 label.VerticalContentAlignment = System.Windows.VerticalAlignment.Center;
                 label.Padding = new Thickness(2.0, 61.0, 0.0, 0.0);
                 label.Foreground = System.Windows.Media.Brushes.White;
-                LabelSet.BackGround(label, new Uri(array[array.Length - 2]));
+                LabelSet.BackGround(label, new Uri(lines[lines.Length - 2]));
                 label.Style = (System.Windows.Style)FindResource("FunctionStyle");
                 label.FontSize = 8.0;
                 label.MouseDown += Label_MouseDown;
@@ -330,52 +330,52 @@ namespace Main
 
         private void GetDeviceRawData(ArrayList Data)
         {
-            byte[] array = new byte[Data.Count];
-            for (int i = 0; i < array.Length; i++)
+            byte[] report = new byte[Data.Count];
+            for (int i = 0; i < report.Length; i++)
             {
-                array[i] = Convert.ToByte(Data[i]);
+                report[i] = Convert.ToByte(Data[i]);
             }
             // The first five bytes are forwarded before any branching, so Data must have at least
             // five entries. Convert.ToByte throws if an entry is outside 0 to 255.
             ZalviriaCommand.SetFeedBackCommand(new byte[]
             {
-                array[0],
-                array[1],
-                array[2],
-                array[3],
-                array[4]
+                report[0],
+                report[1],
+                report[2],
+                report[3],
+                report[4]
             });
             // Only reports whose first byte is 4 are handled. Byte 1 selects the kind: 1 is a
             // profile/DPI change and 3 is a memory read.
-            if (array[0] == 4)
+            if (report[0] == 4)
             {
-                byte b = array[1];
-                if (b != 1)
+                byte kind = report[1];
+                if (kind != 1)
                 {
-                    if (b == 3)
+                    if (kind == 3)
                     {
                         // The address is little-endian in bytes 2 and 3. Addresses from 49152 up
                         // are written into the button buffers at address minus 49152, so bytes
                         // 0x10, 0xC0 give 16 + 192*256 = 49168, which is offset 16. Byte 4 is the
                         // payload length and the payload starts at byte 5.
-                        if (array[2] + array[3] * 256 >= 49152)
+                        if (report[2] + report[3] * 256 >= 49152)
                         {
-                            for (int j = 0; j < (int)array[4]; j++)
+                            for (int j = 0; j < report[4]; j++)
                             {
                                 // The working copy and the OLD copy get the same bytes, so the two
                                 // buffers match after a device read.
-                                this.ProfileButtonData[j + (int)(array[2] + array[3] * 256) - 49152] = array[j + 5];
-                                this.ProfileOLDButtonData[j + (int)(array[2] + array[3] * 256) - 49152] = array[j + 5];
+                                this.ProfileButtonData[j + (report[2] + report[3] * 256) - 49152] = report[j + 5];
+                                this.ProfileOLDButtonData[j + (report[2] + report[3] * 256) - 49152] = report[j + 5];
                             }
                             return;
                         }
-                        int num = (int)(array[2] + array[3] * 256);
+                        int address = report[2] + report[3] * 256;
                         // Only two other addresses are handled, and any other address is ignored.
                         // 9728 holds the active profile index in byte 5. 48640 fills all of
                         // ProfileData[0].
-                        if (num != 9728)
+                        if (address != 9728)
                         {
-                            if (num != 48640)
+                            if (address != 48640)
                             {
                                 return;
                             }
@@ -384,8 +384,8 @@ namespace Main
                             // of range.
                             for (int k = 0; k < this.ProfileData[0].Length; k++)
                             {
-                                this.ProfileData[0][k] = array[k + 5];
-                                this.ProfileOLDData[0][k] = array[k + 5];
+                                this.ProfileData[0][k] = report[k + 5];
+                                this.ProfileOLDData[0][k] = report[k + 5];
                             }
                             // Resetting AnimeCount to zero restarts the counter, which is capped
                             // by AnimeMaxCount (75).
@@ -394,23 +394,18 @@ namespace Main
                         }
                         else
                         {
-                            Define.Profile = array[5];
+                            Define.Profile = report[5];
                         }
                     }
                 }
                 else
                 {
                     NotifyIconObject.DisableBalloonTip();
-                    string str = "Profile : ";
                     // The device sends zero-based indices and the balloon shows them one-based.
                     // Profile byte 0 and DPI byte 2 display as "Profile : 1  DPI : 3".
-                    int num2 = (int)(array[4] + 1);
-                    string str2 = num2.ToString();
-                    string str3 = "  DPI : ";
-                    num2 = (int)(array[3] + 1);
-                    NotifyIconObject.ShowBalloonTip(str + str2 + str3 + num2.ToString());
-                    Define.Profile = array[4];
-                    switch (array[3])
+                    NotifyIconObject.ShowBalloonTip("Profile : " + (report[4] + 1) + "  DPI : " + (report[3] + 1));
+                    Define.Profile = report[4];
+                    switch (report[3])
                     {
                         case 0:
                             DPI1.IsChecked = true;
@@ -427,7 +422,7 @@ namespace Main
                     }
                     // The raw zero-based DPI level is stored into the newly selected profile
                     // before InitProfileChange runs.
-                    ProfileData[(int)Define.Profile][Define.DPILEVEL] = array[3];
+                    ProfileData[Define.Profile][Define.DPILEVEL] = report[3];
                     InitProfileChange();
                 }
             }
