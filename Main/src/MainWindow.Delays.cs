@@ -47,9 +47,9 @@ namespace Main
             // bytes written are 38, 39 and 40.
             for (int i = 0; i < 7; i++)
             {
-                ProfileData[(int)Define.Profile][20 + i * 3] = PULSE_ColorControl.Red;
-                ProfileData[(int)Define.Profile][21 + i * 3] = PULSE_ColorControl.Green;
-                ProfileData[(int)Define.Profile][22 + i * 3] = PULSE_ColorControl.Blue;
+                ProfileData[Define.Profile][20 + i * 3] = PULSE_ColorControl.Red;
+                ProfileData[Define.Profile][21 + i * 3] = PULSE_ColorControl.Green;
+                ProfileData[Define.Profile][22 + i * 3] = PULSE_ColorControl.Blue;
             }
         }
 
@@ -155,7 +155,7 @@ namespace Main
 
                 // Each button owns a 512-byte block and each profile spans 2048 bytes, so B3_D in
                 // profile 1 starts at 512 * 2 + 2048 = 3072.
-                int radd = 512 * Convert.ToByte(val) + 2048 * (int)Define.Profile;
+                int radd = 512 * val + 2048 * Define.Profile;
 
                 ProfileButtonData[radd + 0] = profile_tmp[0];
                 ProfileButtonData[radd + 1] = profile_tmp[1];
@@ -369,9 +369,9 @@ namespace Main
         {
             // The row length of ProfileData sets how many bytes are copied, so ProfileDefault must
             // be at least that long.
-            for (int i = 0; ProfileData[(int)Define.Profile].Length > i; i++)
+            for (int i = 0; ProfileData[Define.Profile].Length > i; i++)
             {
-                ProfileData[(int)Define.Profile][i] = Properties.Resources.ProfileDefault[i];
+                ProfileData[Define.Profile][i] = Properties.Resources.ProfileDefault[i];
             }
 
             for (int i = 0; Properties.Resources.ButtonDefault.Length > i; i++)

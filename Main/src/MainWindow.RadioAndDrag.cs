@@ -23,25 +23,23 @@ namespace Main
                 {
                     // DPILEVEL stores the chosen slot as 0 to 3, matching DPI1 to DPI4. The slider
                     // then shows that slot's stored value.
-                    ProfileData[(int)Define.Profile][Define.DPILEVEL] = 0;
-                    // The stored value is narrowed to a byte before conversion to the slider
-                    // scale.
-                    this.DPIBar.Value = HID.Functions.ConvertPMW3325ValueToUI((byte)(ProfileData[(int)Define.Profile][Define.DPI1]));
+                    ProfileData[Define.Profile][Define.DPILEVEL] = 0;
+                    this.DPIBar.Value = HID.Functions.ConvertPMW3325ValueToUI(ProfileData[Define.Profile][Define.DPI1]);
                 }
                 else if (Radio.Name == "DPI2")
                 {
-                    ProfileData[(int)Define.Profile][Define.DPILEVEL] = 1;
-                    this.DPIBar.Value = HID.Functions.ConvertPMW3325ValueToUI((byte)(ProfileData[(int)Define.Profile][Define.DPI2]));
+                    ProfileData[Define.Profile][Define.DPILEVEL] = 1;
+                    this.DPIBar.Value = HID.Functions.ConvertPMW3325ValueToUI(ProfileData[Define.Profile][Define.DPI2]);
                 }
                 else if (Radio.Name == "DPI3")
                 {
-                    ProfileData[(int)Define.Profile][Define.DPILEVEL] = 2;
-                    this.DPIBar.Value = HID.Functions.ConvertPMW3325ValueToUI((byte)(ProfileData[(int)Define.Profile][Define.DPI3]));
+                    ProfileData[Define.Profile][Define.DPILEVEL] = 2;
+                    this.DPIBar.Value = HID.Functions.ConvertPMW3325ValueToUI(ProfileData[Define.Profile][Define.DPI3]);
                 }
                 else if (Radio.Name == "DPI4")
                 {
-                    ProfileData[(int)Define.Profile][Define.DPILEVEL] = 3;
-                    this.DPIBar.Value = HID.Functions.ConvertPMW3325ValueToUI((byte)(ProfileData[(int)Define.Profile][Define.DPI4]));
+                    ProfileData[Define.Profile][Define.DPILEVEL] = 3;
+                    this.DPIBar.Value = HID.Functions.ConvertPMW3325ValueToUI(ProfileData[Define.Profile][Define.DPI4]);
                 }
                 // The label tracks the slider thumb and shows the level in hundreds. Bar value 7
                 // gives a left margin of 10 + 7 × 6.8 = 57.6 and the text 800.
@@ -81,11 +79,11 @@ namespace Main
                 if (Radio.Name == "mm2")
                 {
                     // LiftOff_Det is 0 for the mm2 button and 1 for mm3.
-                    ProfileData[(int)Define.Profile][Define.LiftOff_Det] = 0;
+                    ProfileData[Define.Profile][Define.LiftOff_Det] = 0;
                 }
                 else if (Radio.Name == "mm3")
                 {
-                    ProfileData[(int)Define.Profile][Define.LiftOff_Det] = 1;
+                    ProfileData[Define.Profile][Define.LiftOff_Det] = 1;
                 }
             }
             else if ((Radio.Name == "ANS_ON") || (Radio.Name == "ANS_OFF"))
@@ -94,12 +92,12 @@ namespace Main
                 {
                     LabelSet.BackGround(this.ANG_IMG, new Uri("pack://application:,,,/Resources/Share/anglesnap_on.png"));
                     // AngleSnap is 1 when on and 0 when off. The icon changes with it.
-                    ProfileData[(int)Define.Profile][Define.AngleSnap] = 1;
+                    ProfileData[Define.Profile][Define.AngleSnap] = 1;
                 }
                 else if (Radio.Name == "ANS_OFF")
                 {
                     LabelSet.BackGround(this.ANG_IMG, new Uri("pack://application:,,,/Resources/Share/anglesnap_off.png"));
-                    ProfileData[(int)Define.Profile][Define.AngleSnap] = 0;
+                    ProfileData[Define.Profile][Define.AngleSnap] = 0;
                 }
             }
         }

@@ -230,7 +230,7 @@ namespace Main
                 }
                 // The name is stored before saving because SaveButton and SaveProfile look it up
                 // to write the local files back under the same name.
-                SetRegSetting("Profile" + Define.Profile + "Name", textbox.Text.ToString());
+                SetRegSetting("Profile" + Define.Profile + "Name", textbox.Text);
                 HID.ZalviriaCommand.StartCommand(ListDevice[0][0].ToString());
                 SaveButton();
                 SaveProfile();
@@ -240,7 +240,7 @@ namespace Main
                 WarngingDialog.Visibility = Visibility.Visible;
                 Dialog1.Visibility = Visibility.Visible;
                 Dialog2.Visibility = Visibility.Hidden;
-                ListingProfiles(textbox.Text.ToString());
+                ListingProfiles(textbox.Text);
             }
         }
 
@@ -293,7 +293,7 @@ namespace Main
                 int RL = 512 * i + 2048 * Define.Profile;
                 // The comparison skips byte 3 of the block, so Data[3] and Data[4] are matched
                 // against bytes 4 and 5.
-                if (ProfileButtonData[RL + 0] == (byte)Data[0] && ProfileButtonData[RL + 1] == (byte)Data[1] && ProfileButtonData[RL + 2] == (byte)Data[2] && ProfileButtonData[RL + 4] == (byte)Data[3] && ProfileButtonData[RL + 5] == (byte)Data[4])
+                if (ProfileButtonData[RL + 0] == Data[0] && ProfileButtonData[RL + 1] == Data[1] && ProfileButtonData[RL + 2] == Data[2] && ProfileButtonData[RL + 4] == Data[3] && ProfileButtonData[RL + 5] == Data[4])
                 {
                     for (int j = 0; j < 512; ++j)
                     {
@@ -311,7 +311,7 @@ namespace Main
             for (int i = 0; i < 4; ++i)
             {
                 int RL = 512 * i + 2048 * Define.Profile;
-                if (ProfileButtonData[RL + 0] == (byte)Data[0] && ProfileButtonData[RL + 1] == (byte)Data[1] && ProfileButtonData[RL + 2] == (byte)Data[2] && ProfileButtonData[RL + 4] == (byte)Data[3] && ProfileButtonData[RL + 5] == (byte)Data[4])
+                if (ProfileButtonData[RL + 0] == Data[0] && ProfileButtonData[RL + 1] == Data[1] && ProfileButtonData[RL + 2] == Data[2] && ProfileButtonData[RL + 4] == Data[3] && ProfileButtonData[RL + 5] == Data[4])
                 {
                     return i;
                 }
@@ -368,7 +368,7 @@ namespace Main
                     // flag. Lower codes are stored as they are.
                     if (scancode > 0x80)
                     {
-                        GetButtonFWData(scancode - (byte)0x80, 0x4000, ref data[4 + j * 2], ref data[5 + j * 2]);
+                        GetButtonFWData(scancode - 0x80, 0x4000, ref data[4 + j * 2], ref data[5 + j * 2]);
                     }
                     else
                     {
@@ -536,11 +536,11 @@ namespace Main
             {
                 byte[] data = new byte[11];
                 byte Profile = 0x01;
-                data[0] = (byte)9;
-                data[1] = (byte)30;
-                data[2] = (byte)1;
-                data[3] = (byte)4;
-                data[4] = (byte)48;
+                data[0] = 9;
+                data[1] = 30;
+                data[2] = 1;
+                data[3] = 4;
+                data[4] = 48;
                 // The suffix after "DPICYCLE" in the item name picks the target: 0 removes the
                 // assignment, and 1 to 3 are button block indices. A suffix that is not a number
                 // throws a FormatException. A number outside 0 to 3 falls through the switch and
@@ -558,11 +558,11 @@ namespace Main
                         // Otherwise the handler returns without a change.
                         profile = Disablebutton(data);
                         if (profile == -1) return;
-                        data[0] = (byte)9;
-                        data[1] = (byte)0;
-                        data[2] = (byte)0;
-                        data[3] = (byte)0;
-                        data[4] = (byte)0;
+                        data[0] = 9;
+                        data[1] = 0;
+                        data[2] = 0;
+                        data[3] = 0;
+                        data[4] = 0;
                         break;
                     case 1: profile = 1;
                         break;
@@ -664,16 +664,16 @@ namespace Main
                 switch (ProfileData[Define.Profile][Define.DPILEVEL])
                 {
                     case 0:
-                        ProfileData[Define.Profile][Define.DPI1] = (byte)HID.Functions.ConvertUIToPMW3325Value((byte)DPIBar.Value);
+                        ProfileData[Define.Profile][Define.DPI1] = HID.Functions.ConvertUIToPMW3325Value((byte)DPIBar.Value);
                         break;
                     case 1:
-                        ProfileData[Define.Profile][Define.DPI2] = (byte)HID.Functions.ConvertUIToPMW3325Value((byte)DPIBar.Value);
+                        ProfileData[Define.Profile][Define.DPI2] = HID.Functions.ConvertUIToPMW3325Value((byte)DPIBar.Value);
                         break;
                     case 2:
-                        ProfileData[Define.Profile][Define.DPI3] = (byte)HID.Functions.ConvertUIToPMW3325Value((byte)DPIBar.Value);
+                        ProfileData[Define.Profile][Define.DPI3] = HID.Functions.ConvertUIToPMW3325Value((byte)DPIBar.Value);
                         break;
                     case 3:
-                        ProfileData[Define.Profile][Define.DPI4] = (byte)HID.Functions.ConvertUIToPMW3325Value((byte)DPIBar.Value);
+                        ProfileData[Define.Profile][Define.DPI4] = HID.Functions.ConvertUIToPMW3325Value((byte)DPIBar.Value);
                         break;
                 }
                 DPIValue.Margin = new Thickness(10 + (DPIBar.Value * 6.8), 238, 0, 0);
