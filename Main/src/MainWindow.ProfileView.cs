@@ -436,7 +436,7 @@ namespace Main
             PULSE_ColorControl.Blue = ProfileData[Define.Profile][22];
             // Effects are stored starting from 1. A stored 0 gives index -1, which clears the
             // selection.
-            LEDEFFECT.SelectedIndex = ProfileData[Define.Profile][2] - 1;
+            LEDEFFECT.SelectedIndex = ProfileData[Define.Profile][Define.LOGOLED] - 1;
             SpeedBar.Value = ProfileData[Define.Profile][(Define.LED_SPEED)];
             BrightBar.Value = ProfileData[Define.Profile][(Define.LED_BRIGHT)];
 

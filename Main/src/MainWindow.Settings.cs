@@ -37,9 +37,9 @@ namespace Main
                         // is always redrawn.
                         Profile_child.SelectedIndex = -1;
                         Profile_child.SelectedIndex = 0;
-                        // Byte 1 selects which of the four DPI slots is active. A value outside 0
+                        // DPILEVEL selects which of the four DPI slots is active. A value outside 0
                         // to 3 leaves the radio buttons and the slider as they were.
-                        switch (ProfileData[Define.Profile][1])
+                        switch (ProfileData[Define.Profile][Define.DPILEVEL])
                         {
 
                             case 0:
