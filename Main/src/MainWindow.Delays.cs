@@ -23,7 +23,7 @@ namespace Main
                 // already hex-only, so it leaves the text unchanged.
                 rgb_tb.Text = new Regex("[^A-Fa-f0-9]").Replace(rgb_tb.Text, "");
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 rgb_tb.Text = "000000";
             }
@@ -245,7 +245,7 @@ namespace Main
                 // nested call turns "" into "0" before the conversion below.
                 TimeEdit_TextBox.Text = new Regex("[^0-9]").Replace(TimeEdit_TextBox.Text, "");
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 TimeEdit_TextBox.Text = "0";
             }
@@ -323,7 +323,6 @@ namespace Main
 
                         if (i == 0)
                         {
-                            Grid SelectedButtonGrid = (Grid)CUS_PANEL.Children[i];
                             CUS_PANEL.Children.Insert(i, CreateCUS_KEYICON(TimeEdit_TextBox.Text, 2, false, "Delay," + TimeEdit_TextBox.Text + "ms"));
                             
                             i += 1;
@@ -423,7 +422,7 @@ namespace Main
                         // keeps any file that already exists.
                         System.IO.File.Copy(openFileDialog.FileName, Define.MYPROFILES + openFileDialog.SafeFileName);
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     { }
 
                     try
@@ -433,14 +432,14 @@ namespace Main
                         // then shows "Game".
                         System.IO.File.Copy(openFileDialog.FileName.Remove(openFileDialog.FileName.Length - 2, 2) + ".B", Define.MYPROFILES + openFileDialog.SafeFileName.Remove(openFileDialog.SafeFileName.Length - 2, 2) + ".B");
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     { }
 
                     try
                     {
                         System.IO.File.Copy(openFileDialog.FileName.Remove(openFileDialog.FileName.Length - 2, 2) + ".L", Define.MYPROFILES + openFileDialog.SafeFileName.Remove(openFileDialog.SafeFileName.Length - 2, 2) + ".L");
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     { }
 
                     ListingProfiles(openFileDialog.SafeFileName.Remove(openFileDialog.SafeFileName.Length - 2, 2));
@@ -450,7 +449,7 @@ namespace Main
                     if (tmp != null) ListingProfiles(tmp);
                 }
             }
-            catch (SystemException ex)
+            catch (SystemException)
             { }
         }
     }

@@ -349,10 +349,8 @@ namespace Main {
         private void Profile0_Click( object sender, RoutedEventArgs e ) {
             // The RadioButton name must be "Profile" followed by a number from 0 to 255.
             // "Profile2" selects 2, and anything else makes Convert.ToByte throw.
-            string profilenum = ( (RadioButton)sender ).Name.Replace( "Profile", "" );
-            byte profilenum_t = Convert.ToByte( profilenum );
-            Define.Profile = profilenum_t;
-            HID.ZalviriaCommand.WriteProfileNum( ListDevice[0][0].ToString(), profilenum_t );
+            Define.Profile = Convert.ToByte( ( (RadioButton)sender ).Name.Replace( "Profile", "" ) );
+            HID.ZalviriaCommand.WriteProfileNum( ListDevice[0][0].ToString(), Define.Profile );
         }
         private void ProfileButton_MouseDoubleClick( object sender, MouseButtonEventArgs e ) {
             ( (TextBox)sender ).IsReadOnly = false;
@@ -371,7 +369,7 @@ namespace Main {
             }
         }
         private void ProfileButton_KeyDown( object sender, KeyEventArgs e ) {
-            if( e.Key == Key.Return | e.Key == Key.Return ) {
+            if( e.Key == Key.Return ) {
                 TextBox TB = (TextBox)sender;
                 TB.IsReadOnly = true;
                 TB.Select( 0, 0 );
@@ -580,14 +578,11 @@ namespace Main {
             CUS_PIC_BG.Background = null;
             GetMyCUList();
             CUSTOM_RECORD.Visibility = Visibility.Hidden;
-            // The loop body runs only for i = 0.
             // The labels show the current profile, so that profile's blocks are updated.
-            for( byte i = 0 ; 1 > i ; i++ ) {
-                UpdateMacro( LKEY_N , MacroName.Text , Define.Profile );
-                UpdateMacro( RKEY_N , MacroName.Text , Define.Profile );
-                UpdateMacro( MKEY_N , MacroName.Text , Define.Profile );
-                UpdateMacro( KEY4_N , MacroName.Text , Define.Profile );
-            }
+            UpdateMacro( LKEY_N , MacroName.Text , Define.Profile );
+            UpdateMacro( RKEY_N , MacroName.Text , Define.Profile );
+            UpdateMacro( MKEY_N , MacroName.Text , Define.Profile );
+            UpdateMacro( KEY4_N , MacroName.Text , Define.Profile );
         }
         private void ClearCUS_Click( object sender, RoutedEventArgs e ) {
             CUS_PANEL.Children.Clear();

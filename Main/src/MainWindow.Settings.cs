@@ -123,15 +123,13 @@ namespace Main
             // The local copy is written only when a file name is stored for this profile. With an
             // empty name, the data goes to the device alone.
             string CurrentName = GetRegSetting("Profile" + Define.Profile + "Name");
-            bool IsSave = false;
             if(CurrentName!="")
             {
-                IsSave = true;
                 System.IO.File.WriteAllBytes(Define.MYPROFILES + CurrentName + ".P", ProfileData[Define.Profile]);
                 System.IO.File.WriteAllBytes(Define.MYPROFILES + CurrentName + ".B", NewProfileData);
+                // The profile list is reloaded only when files were written.
+                ListingProfiles(null);
             }
-            // The profile list is reloaded only when files were written.
-            if(IsSave)ListingProfiles(null);
         }
 
         private void SaveButton()
@@ -161,14 +159,12 @@ namespace Main
                 NewProfileData[i] = ProfileButtonData[i + 2048 * Define.Profile];
             }
             string CurrentName = GetRegSetting("Profile" + Define.Profile + "Name");
-            bool IsSave = false;
             if (CurrentName != "")
             {
-                IsSave = true;
                 System.IO.File.WriteAllBytes(Define.MYPROFILES + CurrentName + ".B", NewProfileData);
                 System.IO.File.WriteAllBytes(Define.MYPROFILES + CurrentName + ".P", ProfileData[Define.Profile]);
+                ListingProfiles(null);
             }
-            if (IsSave) ListingProfiles(null);
         }
         private void APPLY_Button(object sender, RoutedEventArgs e)
         {

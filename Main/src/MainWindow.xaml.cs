@@ -51,7 +51,6 @@ namespace Main
         String StringTemp = "";
         String CurrentApp = "";
         String NowApp = "";
-        RadioButton[] Device = new RadioButton[4];
         bool LightRes;
         Double LightCount = 0,AnimeCount = 0;
         int TimeDelayItemAddress;
@@ -964,7 +963,6 @@ namespace Main
                 NoDevice.Visibility = Visibility.Hidden;
                 // A new worker each time keeps the handlers from being attached more than once to
                 // the same worker.
-                ReadData = null;
                 ReadData = new BackgroundWorker();
                 ReadData.WorkerReportsProgress = true;
                 ReadData.WorkerSupportsCancellation = true;
@@ -988,7 +986,7 @@ namespace Main
         private void ReadDataProgress(object sender, DoWorkEventArgs e)
         {
             Define.Profile = 0;
-            ZalviriaCommand.ReadProfileData(ListDevice[0][0].ToString(), 0, (UInt16)Define.ProfileLength);
+            ZalviriaCommand.ReadProfileData(ListDevice[0][0].ToString(), 0, Define.ProfileLength);
             for (byte i = 0; i < 1; i++)
             {
                 for (byte j = 0; j < 4; j++)
