@@ -35,10 +35,10 @@ namespace Main
             // bytes. Example: Tag 2 in profile 1 gives 2 * 512 + 1 * 2048 = 3072. Convert.ToByte
             // throws if Tag is not a number from 0 to 255. Only tags 0 to 3 keep the slot inside
             // its own profile.
-            int num = 512 * Convert.ToByte(label.Tag) + 2048 * Define.Profile;
+            int RL = 512 * Convert.ToByte(label.Tag) + 2048 * Define.Profile;
             if (e.Data.GetDataPresent(typeof(Label)))
             {
-                Label label2 = e.Data.GetData(typeof(Label)) as Label;
+                Label dragged = e.Data.GetData(typeof(Label)) as Label;
                 if (label.Name == "LKEY")
                 {
                     // A button that shows "Left Click" is not reassigned while CheckLeftButton()
@@ -52,7 +52,7 @@ namespace Main
 
                     // This caption is set again further down: to the macro name on the macro path,
                     // or to the same Tag on the other path.
-                    LKEY_N.Content = label2.Tag;
+                    LKEY_N.Content = dragged.Tag;
                 }
                 else if (label.Name == "RKEY")
                 {
@@ -62,7 +62,7 @@ namespace Main
                         return;
                     }
 
-                    RKEY_N.Content = label2.Tag;
+                    RKEY_N.Content = dragged.Tag;
                 }
                 else if (label.Name == "MKEY")
                 {
@@ -72,7 +72,7 @@ namespace Main
                         return;
                     }
 
-                    MKEY_N.Content = label2.Tag;
+                    MKEY_N.Content = dragged.Tag;
                 }
                 else if (label.Name == "KEY4")
                 {
@@ -82,12 +82,12 @@ namespace Main
                         return;
                     }
 
-                    KEY4_N.Content = label2.Tag;
+                    KEY4_N.Content = dragged.Tag;
                 }
 
                 // The button's border takes the dragged item's background, and this happens before
                 // any bytes are built.
-                label.BorderBrush = label2.Background;
+                label.BorderBrush = dragged.Background;
                 byte[] array = new byte[512];
                 for (int i = 0; array.Length > i; i++)
                 {
@@ -105,11 +105,11 @@ namespace Main
                 // branch leaves b at 1 and all entry bytes at zero, while the button still shows
                 // that tag.
                 byte b = 1;
-                if (label2.Tag.ToString() == "Macro")
+                if (dragged.Tag.ToString() == "Macro")
                 {
                     if (label.Name == "LKEY")
                     {
-                        LKEY_N.Content = label2.Content;
+                        LKEY_N.Content = dragged.Content;
                         // The registry value name is built from the profile and from the Tag of
                         // the button's _N label. It is written only when a macro is assigned.
                         // Assigning any other action later leaves the stored name unchanged.
@@ -117,17 +117,17 @@ namespace Main
                     }
                     else if (label.Name == "RKEY")
                     {
-                        RKEY_N.Content = label2.Content;
+                        RKEY_N.Content = dragged.Content;
                         SetRegSetting("Profile" + Define.Profile + "Button" + RKEY_N.Tag.ToString() + "MacroName", RKEY_N.Content.ToString());
                     }
                     else if (label.Name == "MKEY")
                     {
-                        MKEY_N.Content = label2.Content;
+                        MKEY_N.Content = dragged.Content;
                         SetRegSetting("Profile" + Define.Profile + "Button" + MKEY_N.Tag.ToString() + "MacroName", MKEY_N.Content.ToString());
                     }
                     else if (label.Name == "KEY4")
                     {
-                        KEY4_N.Content = label2.Content;
+                        KEY4_N.Content = dragged.Content;
                         SetRegSetting("Profile" + Define.Profile + "Button" + KEY4_N.Tag.ToString() + "MacroName", KEY4_N.Content.ToString());
                     }
 
@@ -135,7 +135,7 @@ namespace Main
                     // Define.MYCUSTOM. If the file cannot be read, File.ReadAllLines throws. By
                     // then the caption and the registry value above have already changed, and
                     // ProfileButtonData is left as it was.
-                    string[] array2 = File.ReadAllLines(Define.MYCUSTOM + label2.Content + ".M");
+                    string[] source = File.ReadAllLines(Define.MYCUSTOM + dragged.Content + ".M");
                     array[0] = 8;
                     array[1] = 254;
                     array[2] = 1;
@@ -143,36 +143,36 @@ namespace Main
                     // byte. Entries take two bytes each from index 4, so n entries fill bytes 4 to
                     // 3 + 2n. Example: a 13-line file gives 10 entries in bytes 4..23. Up to 125
                     // entries stay below byte 254.
-                    array[3] = (byte)(array2.Length - 3);
+                    array[3] = (byte)(source.Length - 3);
                     for (int j = 0; array[3] > j; j++)
                     {
                         // As used here, [0] is an entry name or "Delay". [1] is "Key down", "Key
                         // up" or a delay text such as "20ms". [2] is parsed as hexadecimal and [3]
                         // as a decimal kind code.
-                        string[] array4 = array2[j].Split(',');
+                        string[] split = source[j].Split(',');
                         // A name that is a single comma splits into two empty strings, giving
                         // five parts. This step puts "," back into [0] and moves the last three
                         // parts down. Example: ",,Key down,hex,kind" first becomes ["", "",
                         // "Key down", "hex", "kind"], then [0..3] read as [",", "Key down", "hex",
                         // "kind"].
-                        if (array4.Length == 5)
+                        if (split.Length == 5)
                         {
-                            array4[0] = ",";
-                            array4[1] = array4[2];
-                            array4[2] = array4[3];
-                            array4[3] = array4[4];
+                            split[0] = ",";
+                            split[1] = split[2];
+                            split[2] = split[3];
+                            split[3] = split[4];
                         }
 
-                        if (array4[0] == "Delay")
+                        if (split[0] == "Delay")
                         {
                             // A delay stores the number in front of "ms" with flag 49152 (0xC000).
                             // Text that is not a whole number once "ms" is removed makes
                             // Convert.ToInt32 throw.
-                            GetButtonFWData(Convert.ToInt32(array4[1].Replace("ms", "")), 49152, ref array[4 + j * 2], ref array[5 + j * 2]);
+                            GetButtonFWData(Convert.ToInt32(split[1].Replace("ms", "")), 49152, ref array[4 + j * 2], ref array[5 + j * 2]);
                         }
-                        else if (Convert.ToInt32(array4[3]) < 300)
+                        else if (Convert.ToInt32(split[3]) < 300)
                         {
-                            b = Macro.GetKeyScanCode(array4[0], array4[1], Convert.ToInt32(array4[2], 16));
+                            b = Macro.GetKeyScanCode(split[0], split[1], Convert.ToInt32(split[2], 16));
                             // A returned code above 128 is stored without the 128 and with flag
                             // 16384 (0x4000). Example: 132 is stored as 4 with 0x4000. Codes up to
                             // 128 are stored as they are with flag 0.
@@ -187,63 +187,63 @@ namespace Main
                         }
                         else
                         {
-                            b = Macro.GetKeyScanCode(array4[0], array4[1], Convert.ToInt32(array4[2], 16));
+                            b = Macro.GetKeyScanCode(split[0], split[1], Convert.ToInt32(split[2], 16));
                             // Kinds 301 to 305 produce 1, 2, 4, 8 and 16. These are the same bit
                             // values the direct Left Click, Right Click, Scroll Click, Backward
                             // and Forward branches put in their first entry byte. "Key down" uses
                             // flag 8192 (0x2000) and "Key up" uses 24576 (0x6000, that is 0x2000 |
                             // 0x4000). Any other action text leaves the entry at zero.
-                            if (Convert.ToInt32(array4[3]) == 301)
+                            if (Convert.ToInt32(split[3]) == 301)
                             {
-                                if (array4[1] == "Key down")
+                                if (split[1] == "Key down")
                                 {
                                     GetButtonFWData(1, 8192, ref array[4 + j * 2], ref array[5 + j * 2]);
                                 }
-                                else if (array4[1] == "Key up")
+                                else if (split[1] == "Key up")
                                 {
                                     GetButtonFWData(1, 24576, ref array[4 + j * 2], ref array[5 + j * 2]);
                                 }
                             }
-                            else if (Convert.ToInt32(array4[3]) == 302)
+                            else if (Convert.ToInt32(split[3]) == 302)
                             {
-                                if (array4[1] == "Key down")
+                                if (split[1] == "Key down")
                                 {
                                     GetButtonFWData(2, 8192, ref array[4 + j * 2], ref array[5 + j * 2]);
                                 }
-                                else if (array4[1] == "Key up")
+                                else if (split[1] == "Key up")
                                 {
                                     GetButtonFWData(2, 24576, ref array[4 + j * 2], ref array[5 + j * 2]);
                                 }
                             }
-                            else if (Convert.ToInt32(array4[3]) == 303)
+                            else if (Convert.ToInt32(split[3]) == 303)
                             {
-                                if (array4[1] == "Key down")
+                                if (split[1] == "Key down")
                                 {
                                     GetButtonFWData(4, 8192, ref array[4 + j * 2], ref array[5 + j * 2]);
                                 }
-                                else if (array4[1] == "Key up")
+                                else if (split[1] == "Key up")
                                 {
                                     GetButtonFWData(4, 24576, ref array[4 + j * 2], ref array[5 + j * 2]);
                                 }
                             }
-                            else if (Convert.ToInt32(array4[3]) == 304)
+                            else if (Convert.ToInt32(split[3]) == 304)
                             {
-                                if (array4[1] == "Key down")
+                                if (split[1] == "Key down")
                                 {
                                     GetButtonFWData(8, 8192, ref array[4 + j * 2], ref array[5 + j * 2]);
                                 }
-                                else if (array4[1] == "Key up")
+                                else if (split[1] == "Key up")
                                 {
                                     GetButtonFWData(8, 24576, ref array[4 + j * 2], ref array[5 + j * 2]);
                                 }
                             }
-                            else if (Convert.ToInt32(array4[3]) == 305)
+                            else if (Convert.ToInt32(split[3]) == 305)
                             {
-                                if (array4[1] == "Key down")
+                                if (split[1] == "Key down")
                                 {
                                     GetButtonFWData(16, 8192, ref array[4 + j * 2], ref array[5 + j * 2]);
                                 }
-                                else if (array4[1] == "Key up")
+                                else if (split[1] == "Key up")
                                 {
                                     GetButtonFWData(16, 24576, ref array[4 + j * 2], ref array[5 + j * 2]);
                                 }
@@ -256,12 +256,12 @@ namespace Main
                     // Example: tag 1 in profile 0 fills ProfileButtonData[512..1023].
                     for (int k = 0; array.Length > k; k++)
                     {
-                        ProfileButtonData[k + num] = array[k];
+                        ProfileButtonData[k + RL] = array[k];
                     }
                 }
                 else
                 {
-                    if (label2.Tag.ToString() == "Scroll Click")
+                    if (dragged.Tag.ToString() == "Scroll Click")
                     {
                         // Mouse actions use a zero header. The first value is a button bit: Left
                         // 1, Right 2, Scroll Click 4, Backward 8, Forward 16, Tilt Right 64, Tilt
@@ -273,7 +273,7 @@ namespace Main
                         array[3] = 4;
                         array[4] = 32;
                     }
-                    else if (label2.Tag.ToString() == "Left Click")
+                    else if (dragged.Tag.ToString() == "Left Click")
                     {
                         array[0] = 0;
                         array[1] = 0;
@@ -281,7 +281,7 @@ namespace Main
                         array[3] = 1;
                         array[4] = 32;
                     }
-                    else if (label2.Tag.ToString() == "Right Click")
+                    else if (dragged.Tag.ToString() == "Right Click")
                     {
                         array[0] = 0;
                         array[1] = 0;
@@ -289,7 +289,7 @@ namespace Main
                         array[3] = 2;
                         array[4] = 32;
                     }
-                    else if (label2.Tag.ToString() == "Backward")
+                    else if (dragged.Tag.ToString() == "Backward")
                     {
                         array[0] = 0;
                         array[1] = 0;
@@ -297,7 +297,7 @@ namespace Main
                         array[3] = 8;
                         array[4] = 32;
                     }
-                    else if (label2.Tag.ToString() == "Forward")
+                    else if (dragged.Tag.ToString() == "Forward")
                     {
                         array[0] = 0;
                         array[1] = 0;
@@ -305,7 +305,7 @@ namespace Main
                         array[3] = 16;
                         array[4] = 32;
                     }
-                    else if (label2.Tag.ToString() == "Scroll Up")
+                    else if (dragged.Tag.ToString() == "Scroll Up")
                     {
                         array[0] = 0;
                         array[1] = 0;
@@ -313,7 +313,7 @@ namespace Main
                         array[3] = 0;
                         array[4] = 33;
                     }
-                    else if (label2.Tag.ToString() == "Scroll Down")
+                    else if (dragged.Tag.ToString() == "Scroll Down")
                     {
                         array[0] = 0;
                         array[1] = 0;
@@ -321,7 +321,7 @@ namespace Main
                         array[3] = 0;
                         array[4] = 47;
                     }
-                    else if (label2.Tag.ToString() == "Tilt Left")
+                    else if (dragged.Tag.ToString() == "Tilt Left")
                     {
                         array[0] = 0;
                         array[1] = 0;
@@ -329,7 +329,7 @@ namespace Main
                         array[3] = 128;
                         array[4] = 32;
                     }
-                    else if (label2.Tag.ToString() == "Tilt Right")
+                    else if (dragged.Tag.ToString() == "Tilt Right")
                     {
                         array[0] = 0;
                         array[1] = 0;
@@ -337,7 +337,7 @@ namespace Main
                         array[3] = 64;
                         array[4] = 32;
                     }
-                    else if (label2.Tag.ToString() == "A")
+                    else if (dragged.Tag.ToString() == "A")
                     {
                         // Keyboard keys share the header 4, 0, 1. The next value is the key's USB
                         // HID keyboard usage ID: A is 4 through Z at 29, 1 is 30 through 0 at 39,
@@ -349,7 +349,7 @@ namespace Main
                         array[3] = 4;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "B")
+                    else if (dragged.Tag.ToString() == "B")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -357,7 +357,7 @@ namespace Main
                         array[3] = 5;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "C")
+                    else if (dragged.Tag.ToString() == "C")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -365,7 +365,7 @@ namespace Main
                         array[3] = 6;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "D")
+                    else if (dragged.Tag.ToString() == "D")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -373,7 +373,7 @@ namespace Main
                         array[3] = 7;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "E")
+                    else if (dragged.Tag.ToString() == "E")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -381,7 +381,7 @@ namespace Main
                         array[3] = 8;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "F")
+                    else if (dragged.Tag.ToString() == "F")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -389,7 +389,7 @@ namespace Main
                         array[3] = 9;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "G")
+                    else if (dragged.Tag.ToString() == "G")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -397,7 +397,7 @@ namespace Main
                         array[3] = 10;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "H")
+                    else if (dragged.Tag.ToString() == "H")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -405,7 +405,7 @@ namespace Main
                         array[3] = 11;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "I")
+                    else if (dragged.Tag.ToString() == "I")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -413,7 +413,7 @@ namespace Main
                         array[3] = 12;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "J")
+                    else if (dragged.Tag.ToString() == "J")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -421,7 +421,7 @@ namespace Main
                         array[3] = 13;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "K")
+                    else if (dragged.Tag.ToString() == "K")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -429,7 +429,7 @@ namespace Main
                         array[3] = 14;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "L")
+                    else if (dragged.Tag.ToString() == "L")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -437,7 +437,7 @@ namespace Main
                         array[3] = 15;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "M")
+                    else if (dragged.Tag.ToString() == "M")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -445,7 +445,7 @@ namespace Main
                         array[3] = 16;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "N")
+                    else if (dragged.Tag.ToString() == "N")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -453,7 +453,7 @@ namespace Main
                         array[3] = 17;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "O")
+                    else if (dragged.Tag.ToString() == "O")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -461,7 +461,7 @@ namespace Main
                         array[3] = 18;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "P")
+                    else if (dragged.Tag.ToString() == "P")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -469,7 +469,7 @@ namespace Main
                         array[3] = 19;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "Q")
+                    else if (dragged.Tag.ToString() == "Q")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -477,7 +477,7 @@ namespace Main
                         array[3] = 20;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "R")
+                    else if (dragged.Tag.ToString() == "R")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -485,7 +485,7 @@ namespace Main
                         array[3] = 21;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "S")
+                    else if (dragged.Tag.ToString() == "S")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -493,7 +493,7 @@ namespace Main
                         array[3] = 22;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "T")
+                    else if (dragged.Tag.ToString() == "T")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -501,7 +501,7 @@ namespace Main
                         array[3] = 23;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "U")
+                    else if (dragged.Tag.ToString() == "U")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -509,7 +509,7 @@ namespace Main
                         array[3] = 24;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "V")
+                    else if (dragged.Tag.ToString() == "V")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -517,7 +517,7 @@ namespace Main
                         array[3] = 25;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "W")
+                    else if (dragged.Tag.ToString() == "W")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -525,7 +525,7 @@ namespace Main
                         array[3] = 26;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "X")
+                    else if (dragged.Tag.ToString() == "X")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -533,7 +533,7 @@ namespace Main
                         array[3] = 27;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "Y")
+                    else if (dragged.Tag.ToString() == "Y")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -541,7 +541,7 @@ namespace Main
                         array[3] = 28;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "Z")
+                    else if (dragged.Tag.ToString() == "Z")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -549,7 +549,7 @@ namespace Main
                         array[3] = 29;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "F1")
+                    else if (dragged.Tag.ToString() == "F1")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -557,7 +557,7 @@ namespace Main
                         array[3] = 58;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "F2")
+                    else if (dragged.Tag.ToString() == "F2")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -565,7 +565,7 @@ namespace Main
                         array[3] = 59;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "F3")
+                    else if (dragged.Tag.ToString() == "F3")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -573,7 +573,7 @@ namespace Main
                         array[3] = 60;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "F4")
+                    else if (dragged.Tag.ToString() == "F4")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -581,7 +581,7 @@ namespace Main
                         array[3] = 61;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "F5")
+                    else if (dragged.Tag.ToString() == "F5")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -589,7 +589,7 @@ namespace Main
                         array[3] = 62;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "F6")
+                    else if (dragged.Tag.ToString() == "F6")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -597,7 +597,7 @@ namespace Main
                         array[3] = 63;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "F7")
+                    else if (dragged.Tag.ToString() == "F7")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -605,7 +605,7 @@ namespace Main
                         array[3] = 64;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "F8")
+                    else if (dragged.Tag.ToString() == "F8")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -613,7 +613,7 @@ namespace Main
                         array[3] = 65;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "F9")
+                    else if (dragged.Tag.ToString() == "F9")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -621,7 +621,7 @@ namespace Main
                         array[3] = 66;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "F10")
+                    else if (dragged.Tag.ToString() == "F10")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -629,7 +629,7 @@ namespace Main
                         array[3] = 67;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "F11")
+                    else if (dragged.Tag.ToString() == "F11")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -637,7 +637,7 @@ namespace Main
                         array[3] = 68;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "F12")
+                    else if (dragged.Tag.ToString() == "F12")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -645,7 +645,7 @@ namespace Main
                         array[3] = 69;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "UP ARROW")
+                    else if (dragged.Tag.ToString() == "UP ARROW")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -653,7 +653,7 @@ namespace Main
                         array[3] = 82;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "DOWN ARROW")
+                    else if (dragged.Tag.ToString() == "DOWN ARROW")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -661,7 +661,7 @@ namespace Main
                         array[3] = 81;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "LEFT ARROW")
+                    else if (dragged.Tag.ToString() == "LEFT ARROW")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -669,7 +669,7 @@ namespace Main
                         array[3] = 80;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "RIGHT ARROW")
+                    else if (dragged.Tag.ToString() == "RIGHT ARROW")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -677,7 +677,7 @@ namespace Main
                         array[3] = 79;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "LEFT BRACE")
+                    else if (dragged.Tag.ToString() == "LEFT BRACE")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -685,7 +685,7 @@ namespace Main
                         array[3] = 47;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "RIGHT BRACE")
+                    else if (dragged.Tag.ToString() == "RIGHT BRACE")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -693,7 +693,7 @@ namespace Main
                         array[3] = 48;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "SPACEBAR")
+                    else if (dragged.Tag.ToString() == "SPACEBAR")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -701,7 +701,7 @@ namespace Main
                         array[3] = 44;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "PAGE UP")
+                    else if (dragged.Tag.ToString() == "PAGE UP")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -709,7 +709,7 @@ namespace Main
                         array[3] = 75;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "PAGE DOWN")
+                    else if (dragged.Tag.ToString() == "PAGE DOWN")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -717,7 +717,7 @@ namespace Main
                         array[3] = 78;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "PAUSE")
+                    else if (dragged.Tag.ToString() == "PAUSE")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -725,7 +725,7 @@ namespace Main
                         array[3] = 72;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "PERIOD")
+                    else if (dragged.Tag.ToString() == "PERIOD")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -733,7 +733,7 @@ namespace Main
                         array[3] = 55;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "PRINT SCREEN")
+                    else if (dragged.Tag.ToString() == "PRINT SCREEN")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -741,7 +741,7 @@ namespace Main
                         array[3] = 70;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "SEMICOLON")
+                    else if (dragged.Tag.ToString() == "SEMICOLON")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -749,7 +749,7 @@ namespace Main
                         array[3] = 51;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "TAB")
+                    else if (dragged.Tag.ToString() == "TAB")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -757,7 +757,7 @@ namespace Main
                         array[3] = 43;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "Tilde")
+                    else if (dragged.Tag.ToString() == "Tilde")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -765,7 +765,7 @@ namespace Main
                         array[3] = 53;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "WINDOWS")
+                    else if (dragged.Tag.ToString() == "WINDOWS")
                     {
                         // Modifier keys send usage 0 and set a bit in the modifier byte instead:
                         // CTRL 1, SHIFT 2, ALT 4, WINDOWS 8. These are also the bits that times
@@ -776,7 +776,7 @@ namespace Main
                         array[3] = 0;
                         array[4] = 8;
                     }
-                    else if (label2.Tag.ToString() == "INSERT")
+                    else if (dragged.Tag.ToString() == "INSERT")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -784,7 +784,7 @@ namespace Main
                         array[3] = 73;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "SHIFT")
+                    else if (dragged.Tag.ToString() == "SHIFT")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -792,7 +792,7 @@ namespace Main
                         array[3] = 0;
                         array[4] = 2;
                     }
-                    else if (label2.Tag.ToString() == "FORWARD SLASH")
+                    else if (dragged.Tag.ToString() == "FORWARD SLASH")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -800,7 +800,7 @@ namespace Main
                         array[3] = 56;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "HASH")
+                    else if (dragged.Tag.ToString() == "HASH")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -808,7 +808,7 @@ namespace Main
                         array[3] = 50;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "HOME")
+                    else if (dragged.Tag.ToString() == "HOME")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -816,7 +816,7 @@ namespace Main
                         array[3] = 74;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "Hyphen")
+                    else if (dragged.Tag.ToString() == "Hyphen")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -824,7 +824,7 @@ namespace Main
                         array[3] = 45;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "END")
+                    else if (dragged.Tag.ToString() == "END")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -832,7 +832,7 @@ namespace Main
                         array[3] = 77;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "ENTER")
+                    else if (dragged.Tag.ToString() == "ENTER")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -840,7 +840,7 @@ namespace Main
                         array[3] = 40;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "Equals")
+                    else if (dragged.Tag.ToString() == "Equals")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -848,7 +848,7 @@ namespace Main
                         array[3] = 46;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "ESC")
+                    else if (dragged.Tag.ToString() == "ESC")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -856,7 +856,7 @@ namespace Main
                         array[3] = 41;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "APOSTROPHE")
+                    else if (dragged.Tag.ToString() == "APOSTROPHE")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -864,7 +864,7 @@ namespace Main
                         array[3] = 52;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "APPLICATION")
+                    else if (dragged.Tag.ToString() == "APPLICATION")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -872,7 +872,7 @@ namespace Main
                         array[3] = 101;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "BACK SLASH")
+                    else if (dragged.Tag.ToString() == "BACK SLASH")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -880,7 +880,7 @@ namespace Main
                         array[3] = 49;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "BACKSPACE")
+                    else if (dragged.Tag.ToString() == "BACKSPACE")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -888,7 +888,7 @@ namespace Main
                         array[3] = 42;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "COMMA")
+                    else if (dragged.Tag.ToString() == "COMMA")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -896,7 +896,7 @@ namespace Main
                         array[3] = 54;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "CTRL")
+                    else if (dragged.Tag.ToString() == "CTRL")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -904,7 +904,7 @@ namespace Main
                         array[3] = 0;
                         array[4] = 1;
                     }
-                    else if (label2.Tag.ToString() == "DELETE")
+                    else if (dragged.Tag.ToString() == "DELETE")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -912,7 +912,7 @@ namespace Main
                         array[3] = 76;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "ALT")
+                    else if (dragged.Tag.ToString() == "ALT")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -920,7 +920,7 @@ namespace Main
                         array[3] = 0;
                         array[4] = 4;
                     }
-                    else if (label2.Tag.ToString() == "0")
+                    else if (dragged.Tag.ToString() == "0")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -928,7 +928,7 @@ namespace Main
                         array[3] = 39;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "1")
+                    else if (dragged.Tag.ToString() == "1")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -936,7 +936,7 @@ namespace Main
                         array[3] = 30;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "2")
+                    else if (dragged.Tag.ToString() == "2")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -944,7 +944,7 @@ namespace Main
                         array[3] = 31;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "3")
+                    else if (dragged.Tag.ToString() == "3")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -952,7 +952,7 @@ namespace Main
                         array[3] = 32;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "4")
+                    else if (dragged.Tag.ToString() == "4")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -960,7 +960,7 @@ namespace Main
                         array[3] = 33;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "5")
+                    else if (dragged.Tag.ToString() == "5")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -968,7 +968,7 @@ namespace Main
                         array[3] = 34;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "6")
+                    else if (dragged.Tag.ToString() == "6")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -976,7 +976,7 @@ namespace Main
                         array[3] = 35;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "7")
+                    else if (dragged.Tag.ToString() == "7")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -984,7 +984,7 @@ namespace Main
                         array[3] = 36;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "8")
+                    else if (dragged.Tag.ToString() == "8")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -992,7 +992,7 @@ namespace Main
                         array[3] = 37;
                         array[4] = 0;
                     }
-                    else if (label2.Tag.ToString() == "9")
+                    else if (dragged.Tag.ToString() == "9")
                     {
                         array[0] = 4;
                         array[1] = 0;
@@ -1001,7 +1001,7 @@ namespace Main
                         array[4] = 0;
                     }
 
-                    else if (label2.Tag.ToString() == "COPY")
+                    else if (dragged.Tag.ToString() == "COPY")
                     {
                         b = 4;
                         array[0] = 9;
@@ -1017,7 +1017,7 @@ namespace Main
                         GetButtonFWData(6, 16384, ref array[7], ref array[8]);
                         GetButtonFWData(256, 16384, ref array[9], ref array[10]);
                     }
-                    else if (label2.Tag.ToString() == "PASTE")
+                    else if (dragged.Tag.ToString() == "PASTE")
                     {
                         // PASTE, SAVE and CUT follow the COPY pattern with CTRL and the usages of
                         // V (25), S (22) and X (27).
@@ -1030,7 +1030,7 @@ namespace Main
                         GetButtonFWData(25, 16384, ref array[7], ref array[8]);
                         GetButtonFWData(256, 16384, ref array[9], ref array[10]);
                     }
-                    else if (label2.Tag.ToString() == "SAVE")
+                    else if (dragged.Tag.ToString() == "SAVE")
                     {
                         b = 4;
                         array[0] = 9;
@@ -1042,7 +1042,7 @@ namespace Main
                         GetButtonFWData(256, 16384, ref array[9], ref array[10]);
                     }
 
-                    else if (label2.Tag.ToString() == "CUT")
+                    else if (dragged.Tag.ToString() == "CUT")
                     {
                         b = 4;
                         array[0] = 9;
@@ -1053,7 +1053,7 @@ namespace Main
                         GetButtonFWData(27, 16384, ref array[7], ref array[8]);
                         GetButtonFWData(256, 16384, ref array[9], ref array[10]);
                     }
-                    else if (label2.Tag.ToString() == "RUN")
+                    else if (dragged.Tag.ToString() == "RUN")
                     {
                         b = 4;
                         array[0] = 9;
@@ -1067,7 +1067,7 @@ namespace Main
                         GetButtonFWData(2048, 16384, ref array[9], ref array[10]);
                     }
 
-                    else if (label2.Tag.ToString() == "Volume +")
+                    else if (dragged.Tag.ToString() == "Volume +")
                     {
                         b = 1;
                         array[0] = 5; array[1] = 28; array[2] = 0;
@@ -1077,38 +1077,38 @@ namespace Main
                         // 183 Stop.
                         GetButtonFWData(233, 4096, ref array[3], ref array[4]);
                     }
-                    else if (label2.Tag.ToString() == "Volume -")
+                    else if (dragged.Tag.ToString() == "Volume -")
                     {
                         b = 1;
                         array[0] = 5; array[1] = 29; array[2] = 0;
                         GetButtonFWData(234, 4096, ref array[3], ref array[4]);
                     }
-                    else if (label2.Tag.ToString() == "PLAY/PAUSE")
+                    else if (dragged.Tag.ToString() == "PLAY/PAUSE")
                     {
                         b = 1;
                         array[0] = 5; array[1] = 25; array[2] = 0;
                         GetButtonFWData(205, 4096, ref array[3], ref array[4]);
                     }
-                    else if (label2.Tag.ToString() == "Next Track")
+                    else if (dragged.Tag.ToString() == "Next Track")
                     {
                         b = 1;
                         array[0] = 5; array[1] = 24; array[2] = 0;
                         GetButtonFWData(181, 4096, ref array[3], ref array[4]);
                     }
-                    else if (label2.Tag.ToString() == "Previous Track")
+                    else if (dragged.Tag.ToString() == "Previous Track")
                     {
                         b = 1;
                         array[0] = 5; array[1] = 23; array[2] = 0;
                         GetButtonFWData(182, 4096, ref array[3], ref array[4]);
                     }
-                    else if (label2.Tag.ToString() == "STOP")
+                    else if (dragged.Tag.ToString() == "STOP")
                     {
                         b = 1;
                         array[0] = 5; array[1] = 26; array[2] = 0;
                         GetButtonFWData(183, 4096, ref array[3], ref array[4]);
                     }
 
-                    else if (label2.Tag.ToString() == "Zoom in")
+                    else if (dragged.Tag.ToString() == "Zoom in")
                     {
                         b = 3;
                         array[0] = 8; array[1] = 252; array[2] = 0;
@@ -1120,7 +1120,7 @@ namespace Main
                     }
 
                     #region WIN10 APP
-                    else if (label2.Tag.ToString() == "Win10 - Launch App1")
+                    else if (dragged.Tag.ToString() == "Win10 - Launch App1")
                     {
                         b = 4;
                         array[0] = 9; array[1] = 250; array[2] = 1;
@@ -1134,7 +1134,7 @@ namespace Main
 
 
                     }
-                    else if (label2.Tag.ToString() == "Win10 - Launch App2")
+                    else if (dragged.Tag.ToString() == "Win10 - Launch App2")
                     {
                         b = 4;
                         array[0] = 9; array[1] = 249; array[2] = 1;
@@ -1144,7 +1144,7 @@ namespace Main
                         GetButtonFWData(256 * 8, 256 * 64, ref array[9], ref array[10]);
                     }
 
-                    else if (label2.Tag.ToString() == "Win10 - Launch App3")
+                    else if (dragged.Tag.ToString() == "Win10 - Launch App3")
                     {
                         b = 4;
                         array[0] = 9; array[1] = 248; array[2] = 1;
@@ -1154,7 +1154,7 @@ namespace Main
                         GetButtonFWData(256 * 8, 256 * 64, ref array[9], ref array[10]);
                     }
 
-                    else if (label2.Tag.ToString() == "Win10 - Launch App4")
+                    else if (dragged.Tag.ToString() == "Win10 - Launch App4")
                     {
                         b = 4;
                         array[0] = 9; array[1] = 247; array[2] = 1;
@@ -1170,37 +1170,37 @@ namespace Main
                     // dragged label's Content, which is the macro name.
                     if (label.Name == "LKEY")
                     {
-                        LKEY_N.Content = label2.Tag;
+                        LKEY_N.Content = dragged.Tag;
                     }
                     else if (label.Name == "RKEY")
                     {
-                        RKEY_N.Content = label2.Tag;
+                        RKEY_N.Content = dragged.Tag;
                     }
                     else if (label.Name == "MKEY")
                     {
-                        MKEY_N.Content = label2.Tag;
+                        MKEY_N.Content = dragged.Tag;
                     }
                     else if (label.Name == "KEY4")
                     {
-                        KEY4_N.Content = label2.Tag;
+                        KEY4_N.Content = dragged.Tag;
                     }
 
                     // The non-macro layout shifts by one here. array[0..2] go to slot offsets
                     // 0..2, b goes to offset 3, and array[3..10] move up to offsets 4..11. Only
                     // these 12 bytes are written. The rest of the 512-byte slot keeps its previous
                     // contents, including entries left by an earlier macro and bytes 254 to 256.
-                    ProfileButtonData[num] = array[0];
-                    ProfileButtonData[1 + num] = array[1];
-                    ProfileButtonData[2 + num] = array[2];
-                    ProfileButtonData[3 + num] = b;
-                    ProfileButtonData[4 + num] = array[3];
-                    ProfileButtonData[5 + num] = array[4];
-                    ProfileButtonData[6 + num] = array[5];
-                    ProfileButtonData[7 + num] = array[6];
-                    ProfileButtonData[8 + num] = array[7];
-                    ProfileButtonData[9 + num] = array[8];
-                    ProfileButtonData[10 + num] = array[9];
-                    ProfileButtonData[11 + num] = array[10];
+                    ProfileButtonData[RL] = array[0];
+                    ProfileButtonData[1 + RL] = array[1];
+                    ProfileButtonData[2 + RL] = array[2];
+                    ProfileButtonData[3 + RL] = b;
+                    ProfileButtonData[4 + RL] = array[3];
+                    ProfileButtonData[5 + RL] = array[4];
+                    ProfileButtonData[6 + RL] = array[5];
+                    ProfileButtonData[7 + RL] = array[6];
+                    ProfileButtonData[8 + RL] = array[7];
+                    ProfileButtonData[9 + RL] = array[8];
+                    ProfileButtonData[10 + RL] = array[9];
+                    ProfileButtonData[11 + RL] = array[10];
                 }
             }
         }
