@@ -71,82 +71,82 @@ namespace Main
             if (sender is Button)
             {
                 Button but = (Button)sender;
-                byte val = 0;
-                byte[] profile_tmp = new byte[512];
+                byte slot = 0;
+                byte[] block = new byte[512];
 
-                // Each name selects a slot (val) and a default code. B8_D uses slot 8, so slot 7
+                // Each name selects a slot and a default code. B8_D uses slot 8, so slot 7
                 // is never written here. An unknown name returns before InitProfileChange runs.
                 if (but.Name == "B1_D")
                 {
-                    val = 0;
-                    profile_tmp[0] = 0;
-                    profile_tmp[1] = 0;
-                    profile_tmp[2] = 0;
-                    profile_tmp[3] = 1;
-                    profile_tmp[4] = 32;
+                    slot = 0;
+                    block[0] = 0;
+                    block[1] = 0;
+                    block[2] = 0;
+                    block[3] = 1;
+                    block[4] = 32;
                 }
                 else if (but.Name == "B2_D")
                 {
-                    val = 1;
-                    profile_tmp[0] = 0;
-                    profile_tmp[1] = 0;
-                    profile_tmp[2] = 0;
-                    profile_tmp[3] = 2;
-                    profile_tmp[4] = 32;
+                    slot = 1;
+                    block[0] = 0;
+                    block[1] = 0;
+                    block[2] = 0;
+                    block[3] = 2;
+                    block[4] = 32;
                 }
                 else if (but.Name == "B3_D")
                 {
-                    val = 2;
-                    profile_tmp[0] = 0;
-                    profile_tmp[1] = 0;
-                    profile_tmp[2] = 0;
-                    profile_tmp[3] = 4;
-                    profile_tmp[4] = 32;
+                    slot = 2;
+                    block[0] = 0;
+                    block[1] = 0;
+                    block[2] = 0;
+                    block[3] = 4;
+                    block[4] = 32;
                 }
                 else if (but.Name == "B4_D")
                 {
-                    val = 3;
-                    profile_tmp[0] = 9;
-                    profile_tmp[1] = 0;
-                    profile_tmp[2] = 1;
-                    profile_tmp[3] = 5;
-                    profile_tmp[4] = 48;
+                    slot = 3;
+                    block[0] = 9;
+                    block[1] = 0;
+                    block[2] = 1;
+                    block[3] = 5;
+                    block[4] = 48;
                 }
                 else if (but.Name == "B5_D")
                 {
-                    val = 4;
-                    profile_tmp[0] = 0;
-                    profile_tmp[1] = 0;
-                    profile_tmp[2] = 0;
-                    profile_tmp[3] = 8;
-                    profile_tmp[4] = 32;
+                    slot = 4;
+                    block[0] = 0;
+                    block[1] = 0;
+                    block[2] = 0;
+                    block[3] = 8;
+                    block[4] = 32;
                 }
                 else if (but.Name == "B6_D")
                 {
-                    val = 5;
-                    profile_tmp[0] = 9;
-                    profile_tmp[1] = 0;
-                    profile_tmp[2] = 1;
-                    profile_tmp[3] = 5;
-                    profile_tmp[4] = 48;
+                    slot = 5;
+                    block[0] = 9;
+                    block[1] = 0;
+                    block[2] = 1;
+                    block[3] = 5;
+                    block[4] = 48;
                 }
                 else if (but.Name == "B7_D")
                 {
-                    val = 6;
-                    profile_tmp[0] = 9;
-                    profile_tmp[1] = 0;
-                    profile_tmp[2] = 1;
-                    profile_tmp[3] = 6;
-                    profile_tmp[4] = 48;
+                    slot = 6;
+                    block[0] = 9;
+                    block[1] = 0;
+                    block[2] = 1;
+                    block[3] = 6;
+                    block[4] = 48;
                 }
                 else if (but.Name == "B8_D")
                 {
-                    val = 8;
-                    profile_tmp[0] = 9;
-                    profile_tmp[1] = 0;
-                    profile_tmp[2] = 1;
-                    profile_tmp[3] = 12;
-                    profile_tmp[4] = 48;
+                    slot = 8;
+                    block[0] = 9;
+                    block[1] = 0;
+                    block[2] = 1;
+                    block[3] = 12;
+                    block[4] = 48;
                 }
                 else
                 {
@@ -155,23 +155,23 @@ namespace Main
 
                 // Each button owns a 512-byte block and each profile spans 2048 bytes, so B3_D in
                 // profile 1 starts at 512 * 2 + 2048 = 3072.
-                int radd = 512 * val + 2048 * Define.Profile;
+                int offset = 512 * slot + 2048 * Define.Profile;
 
-                ProfileButtonData[radd + 0] = profile_tmp[0];
-                ProfileButtonData[radd + 1] = profile_tmp[1];
-                ProfileButtonData[radd + 2] = profile_tmp[2];
-                // Byte 3 is always 1, so profile_tmp[3] and [4] move up one place.
-                // profile_tmp[5..10] are still zero from the new array, which clears bytes 6 to
+                ProfileButtonData[offset + 0] = block[0];
+                ProfileButtonData[offset + 1] = block[1];
+                ProfileButtonData[offset + 2] = block[2];
+                // Byte 3 is always 1, so block[3] and [4] move up one place.
+                // block[5..10] are still zero from the new array, which clears bytes 6 to
                 // 11. Only the first 12 bytes of the block are written.
-                ProfileButtonData[radd + 3] = 1;
-                ProfileButtonData[radd + 4] = profile_tmp[3];
-                ProfileButtonData[radd + 5] = profile_tmp[4];
-                ProfileButtonData[radd + 6] = profile_tmp[5];
-                ProfileButtonData[radd + 7] = profile_tmp[6];
-                ProfileButtonData[radd + 8] = profile_tmp[7];
-                ProfileButtonData[radd + 9] = profile_tmp[8];
-                ProfileButtonData[radd + 10] = profile_tmp[9];
-                ProfileButtonData[radd + 11] = profile_tmp[10];
+                ProfileButtonData[offset + 3] = 1;
+                ProfileButtonData[offset + 4] = block[3];
+                ProfileButtonData[offset + 5] = block[4];
+                ProfileButtonData[offset + 6] = block[5];
+                ProfileButtonData[offset + 7] = block[6];
+                ProfileButtonData[offset + 8] = block[7];
+                ProfileButtonData[offset + 9] = block[8];
+                ProfileButtonData[offset + 10] = block[9];
+                ProfileButtonData[offset + 11] = block[10];
             }
 
             InitProfileChange();

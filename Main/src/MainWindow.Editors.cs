@@ -358,14 +358,14 @@ namespace Main {
         private void ProfileButton_IsKeyboardFocusedChanged( object sender, DependencyPropertyChangedEventArgs e ) {
             TextBox TB = (TextBox)sender;
             // The box is read-only while focused, and the name it had on focus is kept in
-            // StringTemp. On focus loss that stored name is restored, so text that was not
-            // confirmed with Return is discarded.
+            // FocusedProfileName. On focus loss that stored name is restored, so text that was
+            // not confirmed with Return is discarded.
             TB.IsReadOnly = (bool)e.NewValue;
             if( (bool)e.NewValue ) {
-                StringTemp = TB.Text;
+                FocusedProfileName = TB.Text;
             }
             else {
-                TB.Text = StringTemp;
+                TB.Text = FocusedProfileName;
             }
         }
         private void ProfileButton_KeyDown( object sender, KeyEventArgs e ) {
@@ -375,22 +375,22 @@ namespace Main {
                 TB.Select( 0, 0 );
                 // An empty name is not allowed, so the previous name comes back.
                 if( TB.Text.Length == 0 ) {
-                    TB.Text = StringTemp;
+                    TB.Text = FocusedProfileName;
                 }
                 else {
                     try {
                         // A rename is done as copy then delete for the .P, .B and .L files.
                         // File.Copy refuses an existing target, so renaming onto another profile's
                         // name aborts here. Any copies already made stay behind.
-                        File.Copy( Define.MYPROFILES + StringTemp + ".P", Define.MYPROFILES + TB.Text + ".P" );
-                        File.Copy( Define.MYPROFILES + StringTemp + ".B", Define.MYPROFILES + TB.Text + ".B" );
-                        File.Copy( Define.MYPROFILES + StringTemp + ".L", Define.MYPROFILES + TB.Text + ".L" );
-                        File.Delete( Define.MYPROFILES + StringTemp + ".P" );
-                        File.Delete( Define.MYPROFILES + StringTemp + ".B" );
-                        File.Delete( Define.MYPROFILES + StringTemp + ".L" );
-                        // StringTemp moves to the new name only after all six file steps succeed.
-                        // Otherwise losing focus puts the old name back into the box.
-                        StringTemp = TB.Text;
+                        File.Copy( Define.MYPROFILES + FocusedProfileName + ".P", Define.MYPROFILES + TB.Text + ".P" );
+                        File.Copy( Define.MYPROFILES + FocusedProfileName + ".B", Define.MYPROFILES + TB.Text + ".B" );
+                        File.Copy( Define.MYPROFILES + FocusedProfileName + ".L", Define.MYPROFILES + TB.Text + ".L" );
+                        File.Delete( Define.MYPROFILES + FocusedProfileName + ".P" );
+                        File.Delete( Define.MYPROFILES + FocusedProfileName + ".B" );
+                        File.Delete( Define.MYPROFILES + FocusedProfileName + ".L" );
+                        // FocusedProfileName moves to the new name only after all six file steps
+                        // succeed. Otherwise losing focus puts the old name back into the box.
+                        FocusedProfileName = TB.Text;
                     }
                     catch( SystemException ) {
                     }
@@ -399,7 +399,7 @@ namespace Main {
             }
         }
         private void ProfileNew_Click( object sender, RoutedEventArgs e ) {
-            string Temp = "Default";
+            string Prefix = "Default";
             // Searches subfolders too, and reduces each path to a bare profile name for the
             // comparison.
             string[] Filelist = Directory.GetFiles( Define.MYPROFILES, "*.P", SearchOption.AllDirectories );
@@ -416,18 +416,18 @@ namespace Main {
             for( int l = 0 ; l < 999 ; l++ ) {
                 for( int i = 0 ; Filelist.Length > i ; i++ ) {
                     // "{0:000}" pads to three digits, so 7 becomes "007".
-                    string C = Temp + String.Format( "{0:000}", l );
-                    if( Filelist[i] == C ) {
+                    string NewName = Prefix + String.Format( "{0:000}", l );
+                    if( Filelist[i] == NewName ) {
                         break;
                     }
                     // A file is created only after the whole list has been scanned without a
                     // match.
                     if( i == Filelist.Length - 1 ) {
-                        File.WriteAllBytes( Define.MYPROFILES + C + ".P", Properties.Resources.ProfileDefault );
-                        File.WriteAllBytes( Define.MYPROFILES + C + ".B", Properties.Resources.ButtonDefault );
+                        File.WriteAllBytes( Define.MYPROFILES + NewName + ".P", Properties.Resources.ProfileDefault );
+                        File.WriteAllBytes( Define.MYPROFILES + NewName + ".B", Properties.Resources.ButtonDefault );
                         // The .L file starts as four empty lines.
-                        File.WriteAllLines( Define.MYPROFILES + C + ".L", new string[4] );
-                        ListingProfiles( C );
+                        File.WriteAllLines( Define.MYPROFILES + NewName + ".L", new string[4] );
+                        ListingProfiles( NewName );
                         return;
                     }
                 }
@@ -532,12 +532,12 @@ namespace Main {
             // File layout is one line per recorded step, then the name, the icon path and the
             // PMODE flag. With 4 steps the array has 7 lines, with the name at index 4, the path
             // at 5 and the flag at 6.
-            string[] TekenList = new string[CUS_PANEL.Children.Count + 3];
+            string[] MacroLines = new string[CUS_PANEL.Children.Count + 3];
             for( int i = 0 ; CUS_PANEL.Children.Count > i ; i++ ) {
                 // Every CUS_PANEL child must be a Grid whose first child is a RadioButton carrying
                 // a Tag, or the casts throw.
-                RadioButton TekenTemp = (RadioButton)( (Grid)CUS_PANEL.Children[i] ).Children[0];
-                TekenList[i] = TekenTemp.Tag.ToString();
+                RadioButton Tile = (RadioButton)( (Grid)CUS_PANEL.Children[i] ).Children[0];
+                MacroLines[i] = Tile.Tag.ToString();
             }
             ImageBrush Img = null;
             try {
@@ -568,13 +568,13 @@ namespace Main {
             }
             catch( Exception ) {
             }
-            TekenList[CUS_PANEL.Children.Count] = MacroName.Text;
+            MacroLines[CUS_PANEL.Children.Count] = MacroName.Text;
             // Every reader of the file makes a Uri of this line, so it is never left empty.
-            TekenList[CUS_PANEL.Children.Count + 1] = FILEPATH ?? "pack://application:,,,/Resources/Share/CUSTOM/iconforcus.png";
+            MacroLines[CUS_PANEL.Children.Count + 1] = FILEPATH ?? "pack://application:,,,/Resources/Share/CUSTOM/iconforcus.png";
             // IsChecked is a nullable bool, so it is written as "True" or "False".
-            TekenList[CUS_PANEL.Children.Count + 2] = PMODE.IsChecked.ToString();
+            MacroLines[CUS_PANEL.Children.Count + 2] = PMODE.IsChecked.ToString();
             // A macro with the same name replaces the earlier .M file.
-            File.WriteAllLines( Define.MYCUSTOM + MacroName.Text + ".M", TekenList );
+            File.WriteAllLines( Define.MYCUSTOM + MacroName.Text + ".M", MacroLines );
             CUS_PIC_BG.Background = null;
             GetMyCUList();
             CUSTOM_RECORD.Visibility = Visibility.Hidden;

@@ -510,10 +510,10 @@ namespace Main
                 {
                     // A non-empty element 1 marks a linked application. Element 2 holds the
                     // profile number as text, which must convert to a byte.
-                    string[] GetProfileName = HID.ZalviriaCommand.GetLinkProfileData(NowApp, false, Define.Product, Define.Company);
-                    if (GetProfileName[1] != "" && (CurrentApp != NowApp))
+                    string[] Link = HID.ZalviriaCommand.GetLinkProfileData(NowApp, false, Define.Product, Define.Company);
+                    if (Link[1] != "" && (CurrentApp != NowApp))
                     {
-                        Define.Profile = Convert.ToByte(GetProfileName[2]);
+                        Define.Profile = Convert.ToByte(Link[2]);
                         // The profile number is written to the first listed device only.
                         HID.ZalviriaCommand.WriteProfileNum(ListDevice[0][0].ToString(), Define.Profile);
                         switch (Define.Profile)

@@ -113,11 +113,11 @@ namespace Main
             }
 
             // One profile's button data is four 512-byte blocks, which is 2048 bytes.
-            byte[] NewProfileData = new byte[2048];
+            byte[] NewButtonData = new byte[2048];
 
-            for (int i = 0 ; i < NewProfileData.Length ; ++i)
+            for (int i = 0 ; i < NewButtonData.Length ; ++i)
             {
-                NewProfileData[i] = ProfileButtonData[i + 2048 * Define.Profile];
+                NewButtonData[i] = ProfileButtonData[i + 2048 * Define.Profile];
             }
 
             // The local copy is written only when a file name is stored for this profile. With an
@@ -126,7 +126,7 @@ namespace Main
             if(CurrentName!="")
             {
                 System.IO.File.WriteAllBytes(Define.MYPROFILES + CurrentName + ".P", ProfileData[Define.Profile]);
-                System.IO.File.WriteAllBytes(Define.MYPROFILES + CurrentName + ".B", NewProfileData);
+                System.IO.File.WriteAllBytes(Define.MYPROFILES + CurrentName + ".B", NewButtonData);
                 // The profile list is reloaded only when files were written.
                 ListingProfiles(null);
             }
@@ -152,16 +152,16 @@ namespace Main
             {
                 ProfileOLDButtonData[i + 2048 * Define.Profile] = ProfileButtonData[i + 2048 * Define.Profile];
             }
-            byte[] NewProfileData = new byte[2048];
+            byte[] NewButtonData = new byte[2048];
 
-            for (int i = 0; i < NewProfileData.Length; ++i)
+            for (int i = 0; i < NewButtonData.Length; ++i)
             {
-                NewProfileData[i] = ProfileButtonData[i + 2048 * Define.Profile];
+                NewButtonData[i] = ProfileButtonData[i + 2048 * Define.Profile];
             }
             string CurrentName = GetRegSetting("Profile" + Define.Profile + "Name");
             if (CurrentName != "")
             {
-                System.IO.File.WriteAllBytes(Define.MYPROFILES + CurrentName + ".B", NewProfileData);
+                System.IO.File.WriteAllBytes(Define.MYPROFILES + CurrentName + ".B", NewButtonData);
                 System.IO.File.WriteAllBytes(Define.MYPROFILES + CurrentName + ".P", ProfileData[Define.Profile]);
                 ListingProfiles(null);
             }
@@ -188,7 +188,7 @@ namespace Main
             {
                 byte[] profileByte = null;
                 byte[] buttonByte = null;
-                string[] linkprogramByte=null;
+                string[] linkLines=null;
                 TextBox textbox = null;
                 for (int i = 0; i < ProfileList_W.Children.Count; i++)
                 {
@@ -199,17 +199,17 @@ namespace Main
                     {
                         // A rename not confirmed with Return is dropped, as losing focus drops it,
                         // so the files of the stored name are read.
-                        textbox.Text = StringTemp;
+                        textbox.Text = FocusedProfileName;
                         profileByte = System.IO.File.ReadAllBytes(Define.MYPROFILES + textbox.Text + ".P");
                         buttonByte = System.IO.File.ReadAllBytes(Define.MYPROFILES + textbox.Text + ".B");
-                        try { linkprogramByte = System.IO.File.ReadAllLines(Define.MYPROFILES + textbox.Text + ".L"); }
+                        try { linkLines = System.IO.File.ReadAllLines(Define.MYPROFILES + textbox.Text + ".L"); }
                         catch (Exception)
                         {
                             // The .L file is optional. Without it, two empty lines are written
                             // instead.
-                            linkprogramByte = new String[] { "", "" };
+                            linkLines = new String[] { "", "" };
                         }
-                        HID.ZalviriaCommand.writeLinkProgramRegister(Define.Profile, linkprogramByte, Define.Product, Define.Company);
+                        HID.ZalviriaCommand.writeLinkProgramRegister(Define.Profile, linkLines, Define.Product, Define.Company);
                         break;
                     }
                 }
@@ -531,7 +531,7 @@ namespace Main
             if (cmb.Name.Contains("DPICYCLE"))
             {
                 byte[] data = new byte[11];
-                byte Profile = 0x01;
+                byte EntryCount = 0x01;
                 data[0] = 9;
                 data[1] = 30;
                 data[2] = 1;
@@ -541,39 +541,39 @@ namespace Main
                 // assignment, and 1 to 3 are button block indices. A suffix that is not a number
                 // throws a FormatException. A number outside 0 to 3 falls through the switch and
                 // is used directly as the block index.
-                int profile = Convert.ToInt32(cmb.Name.Replace("DPICYCLE", ""));
+                int button = Convert.ToInt32(cmb.Name.Replace("DPICYCLE", ""));
                 // Any button in this profile that already holds the pattern is reset to its
                 // default first, so the assignment moves to the new button instead of existing
                 // twice.
                 Checkotherbutton(data);
-                switch (profile)
+                switch (button)
                 {
                     case 0:
                         // Checkotherbutton has already reset every matching block, so a block
                         // matches here only if its default content itself holds the pattern.
                         // Otherwise the handler returns without a change.
-                        profile = Disablebutton(data);
-                        if (profile == -1) return;
+                        button = Disablebutton(data);
+                        if (button == -1) return;
                         data[0] = 9;
                         data[1] = 0;
                         data[2] = 0;
                         data[3] = 0;
                         data[4] = 0;
                         break;
-                    case 1: profile = 1;
+                    case 1: button = 1;
                         break;
-                    case 2: profile = 2;
+                    case 2: button = 2;
                         break;
-                    case 3: profile = 3;
+                    case 3: button = 3;
                         break;
                 }
-                int RL = 512 * profile + 2048 * Define.Profile;
+                int RL = 512 * button + 2048 * Define.Profile;
                 ProfileButtonData[RL + 0] = data[0];
                 ProfileButtonData[RL + 1] = data[1];
                 ProfileButtonData[RL + 2] = data[2];
                 // Byte 3 is not part of the five compared bytes, so it is always set to 0x01 here,
                 // whatever the other bytes hold.
-                ProfileButtonData[RL + 3] = Profile;
+                ProfileButtonData[RL + 3] = EntryCount;
                 ProfileButtonData[RL + 4] = data[3];
                 ProfileButtonData[RL + 5] = data[4];
                 // data[5] to data[10] are never assigned and stay zero, so bytes 6 to 11 of the

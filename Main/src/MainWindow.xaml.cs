@@ -48,10 +48,10 @@ namespace Main
         DispatcherTimer LightAnime = new DispatcherTimer();
         DispatcherTimer LinkProgram = new DispatcherTimer();
         ArrayList[] ListDevice;
-        String StringTemp = "";
+        String FocusedProfileName = "";
         String CurrentApp = "";
         String NowApp = "";
-        bool LightRes;
+        bool LightFading;
         Double LightCount = 0,AnimeCount = 0;
         int TimeDelayItemAddress;
         BackgroundWorker ReadData = new BackgroundWorker();
@@ -69,7 +69,7 @@ namespace Main
         //RawInput
         //===================================================
         const int WM_USERCHANGED = 0x54;
-        int Count = 0;
+        int DeviceCount = 0;
         Point WindowMouseXY;
 
         //===================================================
@@ -182,7 +182,7 @@ namespace Main
         /// <summary>
         /// This rebuilds a tile from a stored string, either "Delay,&lt;n&gt;ms" or
         /// "Button,Action,Kcode,VisualKcode". Any other string with fewer than four fields throws
-        /// at Temp[3].
+        /// at split[3].
         /// </summary>
         Grid ListCUS_KEYICON(String Data)
         {
@@ -205,57 +205,57 @@ namespace Main
 
             R2.PreviewMouseLeftButtonDown += new MouseButtonEventHandler(MDelayEdit_Click);
 
-            String[] Temp = Data.Split(',');
+            String[] split = Data.Split(',');
             // Five fields means the key itself was a comma, which split into two empty fields. The
-            // comma goes back into Temp[0] and the other fields move down, so Temp[3] holds the
+            // comma goes back into split[0] and the other fields move down, so split[3] holds the
             // final value.
-            if (Temp.Length == 5)
+            if (split.Length == 5)
             {
-                Temp[0] = ",";
-                Temp[1] = Temp[2];
-                Temp[2] = Temp[3];
-                Temp[3] = Temp[4];
+                split[0] = ",";
+                split[1] = split[2];
+                split[2] = split[3];
+                split[3] = split[4];
             }
 
             // These are the same short labels WndProc gives while recording.
-            if (Temp[0] == "Left Click")
+            if (split[0] == "Left Click")
             {
                 Key = "L";
             }
-            else if (Temp[0] == "Right Click")
+            else if (split[0] == "Right Click")
             {
                 Key = "R";
             }
-            else if (Temp[0] == "Scroll Click")
+            else if (split[0] == "Scroll Click")
             {
                 Key = "M";
             }
-            else if (Temp[0] == "Forward")
+            else if (split[0] == "Forward")
             {
                 Key = "5";
             }
-            else if (Temp[0] == "Backward")
+            else if (split[0] == "Backward")
             {
                 Key = "4";
             }
-            else if (Temp[0] == "Scroll Up")
+            else if (split[0] == "Scroll Up")
             {
                 Key = "UP";
             }
-            else if (Temp[0] == "Scroll Down")
+            else if (split[0] == "Scroll Down")
             {
                 Key = "DOWN";
             }
             else
             {
-                Key = Temp[0];
+                Key = split[0];
             }
 
-            if (Temp[0] == "Delay")
+            if (split[0] == "Delay")
             {
                 // "Delay,250ms" shows "250\nms" and keeps "Delay,250ms" as the Tag.
-                R2.Content = Temp[1].Replace("ms", "") + "\nms";
-                R2.Tag = "Delay," + Temp[1];
+                R2.Content = split[1].Replace("ms", "") + "\nms";
+                R2.Tag = "Delay," + split[1];
                 R2.HorizontalContentAlignment = System.Windows.HorizontalAlignment.Center;
                 R2.VerticalContentAlignment = System.Windows.VerticalAlignment.Center;
                 LabelSet.BackGround(R2, new System.Uri("pack://application:,,,/Resources/Share/CUSTOM/DBG1-1.png"));
@@ -265,16 +265,16 @@ namespace Main
                 // A value below 300 counts as a keyboard key, and 300 or more as a mouse button.
                 // An action other than "Key down" or "Key up" leaves the tile with no content or
                 // background.
-                if (Convert.ToInt32(Temp[3]) < 300)
+                if (Convert.ToInt32(split[3]) < 300)
                 {
                     R2.HorizontalContentAlignment = System.Windows.HorizontalAlignment.Center;
                     R2.VerticalContentAlignment = System.Windows.VerticalAlignment.Center;
-                    if (Temp[1] == "Key down")
+                    if (split[1] == "Key down")
                     {
                         R2.Content = Key;
                         LabelSet.BackGround(R2, new System.Uri("pack://application:,,,/Resources/Share/CUSTOM/KBG-1-2.png"));
                     }
-                    else if (Temp[1] == "Key up")
+                    else if (split[1] == "Key up")
                     {
                         R2.Content = Key;
                         LabelSet.BackGround(R2, new System.Uri("pack://application:,,,/Resources/Share/CUSTOM/KBG-1-1.png"));
@@ -285,12 +285,12 @@ namespace Main
                 {
                     R2.HorizontalContentAlignment = System.Windows.HorizontalAlignment.Center;
                     R2.Padding = new System.Windows.Thickness(0, 30, 0, 0);
-                    if (Temp[1] == "Key down")
+                    if (split[1] == "Key down")
                     {
                         R2.Content = Key;
                         LabelSet.BackGround(R2, new System.Uri("pack://application:,,,/Resources/Share/CUSTOM/MBG-1-2.png"));
                     }
-                    else if (Temp[1] == "Key up")
+                    else if (split[1] == "Key up")
                     {
                         R2.Content = Key;
                         LabelSet.BackGround(R2, new System.Uri("pack://application:,,,/Resources/Share/CUSTOM/MBG-1-1.png"));
@@ -320,14 +320,14 @@ namespace Main
         //===================================================
         private IntPtr WndProc(IntPtr hwnd, int Msg, IntPtr wParam, IntPtr lParam, ref bool handled)
         {
-            uint GetDev = 0;
+            uint NameSize = 0;
             switch (Msg)
             {
                 // This is WM_DEVICECHANGE with DBT_DEVNODES_CHANGED. Starting the timer only when
                 // it is idle keeps a burst of notifications from restarting its wait.
                 case 0x0219:
-                    int Temp = wParam.ToInt32();
-                    if (Temp == 0x0007)
+                    int DeviceEvent = wParam.ToInt32();
+                    if (DeviceEvent == 0x0007)
                     {
                         if (!StartListDevice.IsEnabled)
                         {
@@ -340,18 +340,18 @@ namespace Main
                     ArrayList[] RawData = Rawinput.GetRawData(lParam);
                     DeviceID.GetDeviceRawInputPID(RawData);
 
-                    // The first call, with a null buffer, only fills GetDev with the size needed.
-                    // The second call fills a buffer of that size, which is freed as soon as the
-                    // name is copied out.
-                    Rawinput.GetRawInputDeviceInfo((IntPtr)RawData[0][2], Rawinput.RIDI_DEVICENAME, IntPtr.Zero, ref GetDev);
-                    IntPtr dev = Marshal.AllocHGlobal((int)GetDev);
-                    Rawinput.GetRawInputDeviceInfo((IntPtr)RawData[0][2], Rawinput.RIDI_DEVICENAME, dev, ref GetDev);
+                    // The first call, with a null buffer, only fills NameSize with the size
+                    // needed. The second call fills a buffer of that size, which is freed as soon
+                    // as the name is copied out.
+                    Rawinput.GetRawInputDeviceInfo((IntPtr)RawData[0][2], Rawinput.RIDI_DEVICENAME, IntPtr.Zero, ref NameSize);
+                    IntPtr dev = Marshal.AllocHGlobal((int)NameSize);
+                    Rawinput.GetRawInputDeviceInfo((IntPtr)RawData[0][2], Rawinput.RIDI_DEVICENAME, dev, ref NameSize);
 
-                    String Temp2 = Marshal.PtrToStringAnsi(dev);
+                    String DeviceName = Marshal.PtrToStringAnsi(dev);
                     Marshal.FreeHGlobal(dev);
                     // Only input whose device name contains both strings goes to GetDeviceRawData,
                     // and only when RawData[0][1] is 2.
-                    if (Temp2.Contains("_12CF") && Temp2.Contains("_0C02"))
+                    if (DeviceName.Contains("_12CF") && DeviceName.Contains("_0C02"))
                     {
                         switch (Convert.ToInt32(RawData[0][1]))
                         {
@@ -455,7 +455,7 @@ namespace Main
                                     // The macro is stored as "Button,Action,Kcode,VisualKcode".
                                     // ListCUS_KEYICON splits it back on commas, and its fourth
                                     // field chooses the keyboard or mouse icon.
-                                    String Macro = KeyData.Button + "," + KeyData.Action + "," + KeyData.Kcode + "," + KeyData.VisualKcode;
+                                    String Step = KeyData.Button + "," + KeyData.Action + "," + KeyData.Kcode + "," + KeyData.VisualKcode;
 
                                     // With record time on, a delay tile tagged "Delay,<n>ms" is
                                     // placed just before the key tile it precedes.
@@ -466,7 +466,7 @@ namespace Main
                                             CUS_PANEL.Children.Add(CreateCUS_KEYICON(KeyData.Delay, 2, MorK, "Delay," + KeyData.Delay + "ms"));
                                         }
                                     }
-                                    CUS_PANEL.Children.Add(CreateCUS_KEYICON(Data, type, MorK, Macro));
+                                    CUS_PANEL.Children.Add(CreateCUS_KEYICON(Data, type, MorK, Step));
                                     CUS_SCROLL.ScrollToRightEnd();
                                 }
                                 catch (Exception)
@@ -573,15 +573,15 @@ namespace Main
             if (sender is RadioButton)
             {
                 RadioButton R1 = (RadioButton)sender;
-                for (int Temp = 0; Temp < CUS_PANEL.Children.Count; Temp++)
+                for (int i = 0; i < CUS_PANEL.Children.Count; i++)
                 {
-                    Grid G1 = (Grid)CUS_PANEL.Children[Temp];
+                    Grid G1 = (Grid)CUS_PANEL.Children[i];
                     
-                    for (int Temp2 = 0; Temp2 < G1.Children.Count; Temp2++)
+                    for (int j = 0; j < G1.Children.Count; j++)
                     {
-                        if (G1.Children[Temp2] == sender)
+                        if (G1.Children[j] == sender)
                         {
-                            TimeDelayItemAddress = Temp;
+                            TimeDelayItemAddress = i;
                             //字串驗證
                             if (R1.Content.ToString().Contains("ms"))
                             {
@@ -591,18 +591,18 @@ namespace Main
                             }
                             else
                             {
-                               if (Temp > 0)
+                               if (i > 0)
                                {
-                                   G1 = (Grid)CUS_PANEL.Children[Temp - 1];
-                                   for (int Temp3 = 0; Temp3 < G1.Children.Count; Temp3++)
+                                   G1 = (Grid)CUS_PANEL.Children[i - 1];
+                                   for (int k = 0; k < G1.Children.Count; k++)
                                    {
-                                       if (G1.Children[Temp3] is RadioButton)
+                                       if (G1.Children[k] is RadioButton)
                                        {
-                                           RadioButton R2 = (RadioButton)G1.Children[Temp3];
+                                           RadioButton R2 = (RadioButton)G1.Children[k];
                                            if (R2.Content.ToString().Contains("ms"))
                                            {
-                                               Temp--;
-                                               TimeDelayItemAddress = Temp;
+                                               i--;
+                                               TimeDelayItemAddress = i;
                                                TimeEdit_TextBox.Text = R2.Content.ToString().Replace("\nms", "");
                                                Time_EDIT_G.Visibility = Visibility.Visible;
                                                return;
@@ -626,9 +626,9 @@ namespace Main
             //====================================
             //語言
             //====================================
-            Int32 Result = HID.Language.LoadLanguageFile();
+            Int32 Lcid = HID.Language.LoadLanguageFile();
             // 1033 shares the default branch, so any result not listed selects the first entry.
-            switch (Result)
+            switch (Lcid)
             {
                 case 1033:          //英文
                 default:
@@ -889,13 +889,13 @@ namespace Main
             // The direction flips above 30 when going up and at 0 when going down.
             if (LightCount > 30)
             {
-                LightRes = true;
+                LightFading = true;
             }
             if (LightCount == 0)
             {
-                LightRes = false;
+                LightFading = false;
             }
-            if (LightRes)
+            if (LightFading)
             {
                 LightCount -= 1;
             }
@@ -919,16 +919,16 @@ namespace Main
 
             // An unchanged, nonzero device count skips the reread. A count of zero runs the
             // no-device branch again on every pass.
-            if (Count == ListDevice[0].Count && ListDevice[0].Count != 0)//不做重複判斷
+            if (DeviceCount == ListDevice[0].Count && ListDevice[0].Count != 0)//不做重複判斷
             {
                 return;
             }
             else
             {
-                Count = ListDevice[0].Count;
+                DeviceCount = ListDevice[0].Count;
             }
 
-            if (Count == 0)
+            if (DeviceCount == 0)
             {
                 //NO DEVICE
                 //*********************************************
@@ -952,9 +952,9 @@ namespace Main
                 {
                     Functions.CallUpdateFirmwareEXE();
                     Thread.Sleep(500);
-                    // Resetting Count makes the next pass treat the device as new even if the
-                    // count has not changed, so it is checked again after the update.
-                    Count = 0;
+                    // Resetting DeviceCount makes the next pass treat the device as new even if
+                    // the count has not changed, so it is checked again after the update.
+                    DeviceCount = 0;
                     StartListDevice.Start();
                     return;
                 }
